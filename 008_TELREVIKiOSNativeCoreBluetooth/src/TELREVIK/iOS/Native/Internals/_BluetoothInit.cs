@@ -1,0 +1,30 @@
+using System.Runtime.InteropServices;
+
+using TELREVIK.Core;
+
+namespace TELREVIK.iOS.Native.Internals
+{
+	internal class _BluetoothInit
+	{
+		/// <summary>
+		/// Reading this field runs the static constructor, so native setup comes before any wrapper
+		/// is used.
+		/// </summary>
+		internal static bool _initialized = false;
+		
+		[DllImport("__Internal")]
+		private static extern bool UP_BluetoothXT_init();
+		
+		static _BluetoothInit()
+		{
+			_initialized = false;
+			CoreXT._Init();
+			if (CoreXT.IsDevice)
+			{
+				UP_BluetoothXT_init();
+				CoreXT._CheckTrial();
+			}
+			_initialized = true;
+		}
+	}
+}
