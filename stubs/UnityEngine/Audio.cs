@@ -34,9 +34,12 @@ namespace UnityEngine
 		public bool bypassEffects;
 		public bool playOnAwake = true;
 		public bool mute;
-		public bool isPlaying;
+		[field: NonSerialized]
+		public bool isPlaying { get; private set; }
 		/// <summary>Stand-in extras: how often Play and Stop were called.</summary>
+		[NonSerialized]
 		public int playCount, stopCount;
+		[NonSerialized]
 		double position;
 
 		public float time

@@ -54,6 +54,7 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		Material shared;
+		[NonSerialized]
 		bool ownMaterial;
 		public bool enabled = true;
 

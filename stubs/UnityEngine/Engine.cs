@@ -16,7 +16,7 @@ namespace UnityEngine
 		internal string methodName;
 		internal bool done;
 		internal int resumeFrame;
-		internal float resumeTime;
+		internal double resumeTime;
 		internal object waitFor;
 	}
 
@@ -163,7 +163,7 @@ namespace UnityEngine
 		{
 			frameCount++;
 			Time.deltaTime = EngineHost.FrameTime;
-			Time.time += EngineHost.FrameTime;
+			Time.now += EngineHost.FrameTime;
 			Audio.Advance(Time.deltaTime);
 			RunStarts();
 			if (beforeUpdate != null) beforeUpdate();
@@ -265,14 +265,14 @@ namespace UnityEngine
 			co.resumeFrame = frameCount + 1;
 			co.resumeTime = 0;
 			co.waitFor = null;
-			if (current is WaitForSeconds) co.resumeTime = Time.time + ((WaitForSeconds)current).seconds;
+			if (current is WaitForSeconds) co.resumeTime = Time.now + ((WaitForSeconds)current).seconds;
 			else if (current is IEnumerator) co.waitFor = StartCoroutine(co.owner, (IEnumerator)current, null);
 			else co.waitFor = current;
 		}
 
 		static bool Ready(Coroutine co)
 		{
-			if (frameCount < co.resumeFrame || Time.time < co.resumeTime - 1e-5f) return false;
+			if (frameCount < co.resumeFrame || Time.now < co.resumeTime - 1e-6) return false;
 			if (co.waitFor is Coroutine) return ((Coroutine)co.waitFor).done;
 			if (co.waitFor is WWW) return ((WWW)co.waitFor).isDone;
 			return true;
@@ -399,7 +399,7 @@ namespace UnityEngine
 			for (Type t = from.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					bool serialized = t.Assembly == engine || (f.IsPublic && !f.IsNotSerialized) || f.IsDefined(typeof(SerializeField), false);
+					bool serialized = !f.IsDefined(typeof(NonSerializedAttribute), false) && (t.Assembly == engine || f.IsPublic || f.IsDefined(typeof(SerializeField), false));
 					if (serialized && !f.IsInitOnly) f.SetValue(to, Remap(f.GetValue(from), map));
 				}
 		}

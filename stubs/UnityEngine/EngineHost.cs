@@ -19,7 +19,8 @@ namespace UnityEngine
 			GUI.Reset();
 			Input.mouse = Vector3.zero;
 			Input.held = Input.down = Input.up = false;
-			Time.time = 0;
+			Time.now = 0;
+			AudioListener.volume = 1f;
 			Time.deltaTime = 0;
 			Application.platform = Application.Desktop;
 			Application.openedUrls.Clear();
@@ -32,8 +33,8 @@ namespace UnityEngine
 		/// <summary>Runs frames until that much game time has passed.</summary>
 		public static void Wait(float seconds)
 		{
-			float end = Time.time + seconds;
-			while (Time.time < end - FrameTime * 0.5f) Frame();
+			double end = Time.now + seconds;
+			while (Time.now < end - FrameTime * 0.5) Frame();
 		}
 
 		/// <summary>Button down for one frame (OnMouseDown to target), then up the next frame (OnMouseUp to the same target).</summary>

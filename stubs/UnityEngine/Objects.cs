@@ -26,7 +26,7 @@ namespace UnityEngine
 		}
 
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
-		public override bool Equals(object o) { return o is Object && this == (Object)o; }
+		public override bool Equals(object o) { return ReferenceEquals(this, o); }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
 		public static Object Instantiate(Object original) { return Engine.Clone(original, null, null); }
@@ -197,9 +197,7 @@ namespace UnityEngine
 		/// <summary>By the class name of the component.</summary>
 		public Component GetComponent(string type)
 		{
-			foreach (Component c in components)
-				for (Type t = c.GetType(); t != null; t = t.BaseType)
-					if (t.Name == type) return c;
+			foreach (Component c in components) if (c.GetType().Name == type) return c;
 			return null;
 		}
 

@@ -11,7 +11,8 @@ namespace UnityEngine
 	{
 		/// <summary>The host's fixed step (EngineHost.FrameTime).</summary>
 		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
+		public static float time { get { return (float)now; } }
+		internal static double now;
 		public static int frameCount { get { return Engine.frameCount; } }
 	}
 
