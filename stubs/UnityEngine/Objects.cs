@@ -156,8 +156,8 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Unity 3's flag: reads whether the object is active in the scene, sets it alone.</summary>
-		public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+		/// <summary>Unity 3's flag: the object's own active state (as activeSelf), set without touching children.</summary>
+		public bool active { get { return activeSelfFlag; } set { SetActive(value); } }
 
 		public void SetActive(bool value)
 		{
