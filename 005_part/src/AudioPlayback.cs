@@ -114,18 +114,25 @@ public class AudioPlayback : MonoBehaviour
         PercNoteList = new bool[16, 16];
         PercNoteList.Initialize();
 
+        ins1Sources = new AudioSource[16];
         ins2Sources = new AudioSource[16];
+        // One source per drum row: the kit has ten voices (see drumMarkers).
+        percSources = new AudioSource[10];
 
-        Transform ins2ChannelsParent = new GameObject("Instrument 2 Channels").transform;
-
-        for (int i = 0; i < ins2Sources.Length; i++)
+        foreach (Channel channel in Enum.GetValues(typeof(Channel)))
         {
-            GameObject channelSource = new GameObject("AudioChannel " + (i + 1).ToString(), typeof(AudioSource));
+            AudioSource[] sources = GetSourcesForChannel(channel);
+            Transform channelsParent = new GameObject(channel + " Channels").transform;
 
-            channelSource.transform.parent = ins2ChannelsParent;
-            channelSource.audio.playOnAwake = false;
+            for (int i = 0; i < sources.Length; i++)
+            {
+                GameObject channelSource = new GameObject("AudioChannel " + (i + 1).ToString(), typeof(AudioSource));
 
-            ins2Sources[i] = channelSource.audio;
+                channelSource.transform.parent = channelsParent;
+                channelSource.audio.playOnAwake = false;
+
+                sources[i] = channelSource.audio;
+            }
         }
 
         if(Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
@@ -365,6 +372,61 @@ public class AudioPlayback : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// The tempo clip loops once every four steps, so each quarter of it is one step: a page of 16
+    /// steps is four bars of four beats. A step is taken when the clip enters the next quarter, and
+    /// nothing moves while Pause holds its pitch at zero.
+    /// </summary>
+    public void Update()
+    {
+        int beat = 0;
+        while (beat < 3 && bpmControl.timeSamples >= sampleBeats[beat])
+        {
+            beat++;
+        }
+
+        while (currentBeat != beat)
+        {
+            NextStep();
+        }
+    }
+
+    private void NextStep()
+    {
+        currentBeat = (currentBeat + 1) % 4;
+        if (currentBeat == 0)
+        {
+            currentBar = (currentBar + 1) % 4;
+
+            // With auto-play on, the last bar of a page goes on to the next page (the last page to
+            // the first) and lights its button.
+            if (currentBar == 0 && autoPlay)
+            {
+                ChangePage((currentPageIndex + 1) % pages.Length);
+                pageController.SilentButtonChange(pageController.buttons[currentPageIndex]);
+            }
+        }
+
+        notesBar = currentBar * 4 + currentBeat;
+
+        Vector3 seekPosition = seekBar.position;
+        seekPosition.x = Notes[notesBar, 0].transform.position.x;
+        seekBar.position = seekPosition;
+
+        bool[,] shownNotes = currentChannel == Channel.Ins1 ? Ins1NoteList : currentChannel == Channel.Ins2 ? Ins2NoteList : PercNoteList;
+
+        for (int i = 0; i < 16; i++)
+        {
+            // Perc rows past the kit's ten voices are hidden and have no source.
+            Play(Ins1NoteList[notesBar, i] ? i : -1, Ins2NoteList[notesBar, i] ? i : -1, i < percSources.Length && PercNoteList[notesBar, i] ? i : -1);
+
+            if (shownNotes[notesBar, i])
+            {
+                Notes[notesBar, i].Hit();
+            }
+        }
+    }
+
     private AudioSource[] GetSourcesForChannel(Channel channel)
     {
         AudioSource[] sources = null;
@@ -389,7 +451,6 @@ public class AudioPlayback : MonoBehaviour
     {
         AudioSource[] sources = GetSourcesForChannel(channel);
 
-        // If the channel's source array has not been assigned, this throws.
         foreach (AudioSource source in sources)
         {
             source.volume = newvalue;
@@ -406,7 +467,7 @@ public class AudioPlayback : MonoBehaviour
         }
     }
 
-    public void Play(int ins1Index, int ins2Index, int percIndex)
+    public void Play(int ins1Index, int ins2Index, int percIndex = -1)
     {
         if (DataHelper.GetSoundEffect())
         {
@@ -642,7 +703,7 @@ public class AudioPlayback : MonoBehaviour
         }
 
         // Selection is set to the last page and its final beat, close to the end of the tempo
-        // clip, so that playback with autoplay presumably wraps to the start of the song right
+        // clip, so that playback with autoplay wraps to the start of the song right
         // away.
         pageController.ChangeSelection(7);
         currentBar = 3;
