@@ -68,10 +68,13 @@ public class Commands
                     }
                     EngineHost.Press(rest);
                 }
+                // The press is taken in the first frame's OnGUI; the second draws what it led to.
+                EngineHost.Frame();
                 EngineHost.Frame();
                 break;
             case "type":
                 EngineHost.Type(rest);
+                EngineHost.Frame();
                 EngineHost.Frame();
                 break;
             case "wait":
