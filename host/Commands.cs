@@ -53,7 +53,14 @@ public class Commands
                 }
                 break;
             case "drag":
-                Drag(rest);
+                if (rest.Contains(","))
+                {
+                    Paint(rest.Split(','));
+                }
+                else
+                {
+                    Drag(rest);
+                }
                 break;
             case "press":
                 if (rest.StartsWith("#"))
@@ -123,6 +130,20 @@ public class Commands
         EngineHost.MouseUp();
     }
 
+    /// <summary>
+    /// drag NAME, NAME, ...: the button goes down on the first object, the pointer enters each
+    /// next one while it is held (OnMouseEnter), then the button is let go.
+    /// </summary>
+    void Paint(string[] names)
+    {
+        EngineHost.MouseDown(Find(names[0].Trim()));
+        for (int i = 1; i < names.Length; i++)
+        {
+            EngineHost.MouseEnter(Find(names[i].Trim()));
+        }
+        EngineHost.MouseUp();
+    }
+
     void PrintScreen()
     {
         StringBuilder text = new StringBuilder();
@@ -184,7 +205,7 @@ public class Commands
         AudioPlayback.Channel channel = playback.currentChannel;
         bool[,] notes = channel == AudioPlayback.Channel.Ins1 ? playback.Ins1NoteList : channel == AudioPlayback.Channel.Ins2 ? playback.Ins2NoteList : playback.PercNoteList;
         int page = Private<int>(playback, "currentPageIndex");
-        text.AppendLine("grid " + channel + ", page " + (page + 1) + ":");
+        text.AppendLine("grid " + channel + ", page " + (page + 1) + ", colour " + playback.noteOnMaterials[0].GetColor("_TintColor") + ":");
         TextMesh[] markers = MarkersManager.Instance.markers;
         for (int p = 15; p >= 0; p--)
         {
@@ -197,10 +218,15 @@ public class Commands
         }
 
         int step = Private<int>(playback, "currentBar") * 4 + Private<int>(playback, "currentBeat");
-        text.AppendLine("play: " + (Private<bool>(playback, "playing") ? "playing" : "paused") + ", page " + (page + 1) + ", step " + step
+        text.AppendLine("play: " + (Private<bool>(playback, "playing") ? "playing" : "paused") + ", page " + (page + 1) + ", step " + step + " (seek bar at " + playback.seekBar.position.x.ToString("0", CultureInfo.InvariantCulture) + ")"
             + ", tempo " + Private<float>(playback, "bpmPitch").ToString("0.00", CultureInfo.InvariantCulture)
             + " (bpm " + playback.bpm.ToString("0.#", CultureInfo.InvariantCulture) + "), auto-play " + (playback.autoPlay ? "on" : "off")
             + ", volume " + AudioListener.volume.ToString("0.00", CultureInfo.InvariantCulture));
+
+        AudioEchoFilter echo = (AudioEchoFilter)UnityEngine.Object.FindObjectOfType(typeof(AudioEchoFilter));
+        AudioReverbFilter reverb = (AudioReverbFilter)UnityEngine.Object.FindObjectOfType(typeof(AudioReverbFilter));
+        text.AppendLine("filters: echo delay " + echo.delay.ToString("0.#", CultureInfo.InvariantCulture) + " ms, wet mix " + echo.wetMix.ToString("0.00", CultureInfo.InvariantCulture)
+            + ", reverb decay time " + reverb.decayTime.ToString("0.00", CultureInfo.InvariantCulture));
 
         List<string> played = new List<string>();
         string[] names = { "Ins1", "Ins2", "Perc" };
@@ -208,6 +234,14 @@ public class Commands
         for (int c = 0; c < 3; c++)
         {
             AudioSource[] sources = Private<AudioSource[]>(playback, fields[c]);
+            if (sources != null)
+            {
+                // The clips a channel's rows play: the sound set's path once, then each row's number.
+                string first = sources[0].clip == null ? "(none)" : sources[0].clip.name;
+                string path = first.Substring(0, first.IndexOf('('));
+                text.AppendLine("sources " + names[c] + ": volume " + sources[0].volume.ToString("0.00", CultureInfo.InvariantCulture) + ", effects " + (sources[0].bypassEffects ? "off" : "on")
+                    + ", clips " + path + " " + string.Join(" ", sources.Select(s => s.clip == null ? "-" : s.clip.name.Substring(path.Length))));
+            }
             for (int i = 0; sources != null && i < sources.Length; i++)
             {
                 int before;

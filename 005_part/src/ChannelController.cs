@@ -24,7 +24,7 @@ public class ChannelController : AuxController
             button.SetController(this);
         }
 
-        // Only Ins2 is loaded by SoundLoader, so each channel loads its own sound set here.
+        // SoundLoader loads no Perc kit, so each channel loads its own sound set here.
         SoundLoader.Instance.NewSounds(channel, SoundLoader.Instance.GetToneForChannel(channel));
         RefreshControls();
         volumeScroller.SetCallback(VolumeChange);

@@ -54,7 +54,7 @@ public class SoundLoader : MonoBehaviour {
 	
 	void Start ()
 	{
-		// ReloadSounds only reloads Ins2, so this default tone index must be valid in ins2Tones.
+		// ReloadSounds loads Ins2 with this default tone index, so it must be valid in ins2Tones.
 		ins2Tone = 3;
 		ReloadSounds();
 	}
@@ -68,6 +68,7 @@ public class SoundLoader : MonoBehaviour {
 	
 	void ReloadSounds ()
 	{
+		AudioPlayback.Instance.LoadClips (AudioPlayback.Channel.Ins1, ins1Tones[ins1Tone]);
 		AudioPlayback.Instance.LoadClips (AudioPlayback.Channel.Ins2, ins2Tones[ins2Tone]);
 	}
 	
