@@ -116,7 +116,7 @@ namespace TELREVIK.iOS.Native.AssetsLibrary
 				// OverflowException if the value falls outside the uint range.
 				uint _arg1 = (uint) Convert.ChangeType(args["index"], typeof(uint));
 				bool _arg2 = (bool) Convert.ChangeType(args["stop"], typeof(bool));
-				(callback)(_arg0, _arg1, _arg2);
+				callback(_arg0, _arg1, _arg2);
 			});;
 			return null;
 		}
@@ -139,7 +139,7 @@ namespace TELREVIK.iOS.Native.AssetsLibrary
 				ALAsset _arg0 = _ObjectCache._Create(typeof(ALAsset), args["result"] as string) as ALAsset;
 				uint _arg1 = (uint) Convert.ChangeType(args["index"], typeof(uint));
 				bool _arg2 = (bool) Convert.ChangeType(args["stop"], typeof(bool));
-				(callback)(_arg0, _arg1, _arg2);
+				callback(_arg0, _arg1, _arg2);
 			});;
 			return null;
 		}
@@ -158,7 +158,7 @@ namespace TELREVIK.iOS.Native.AssetsLibrary
 				ALAsset _arg0 = _ObjectCache._Create(typeof(ALAsset), args["result"] as string) as ALAsset;
 				uint _arg1 = (uint) Convert.ChangeType(args["index"], typeof(uint));
 				bool _arg2 = (bool) Convert.ChangeType(args["stop"], typeof(bool));
-				(callback)(_arg0, _arg1, _arg2);
+				callback(_arg0, _arg1, _arg2);
 			});;
 			return null;
 		}
