@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 using TELREVIK.Core;
 using TELREVIK.iOS.Native.Internals;
+using TELREVIK.iOS.Native.Foundation;
 
 namespace TELREVIK.iOS.Native.SpriteKit {
     /// <summary>
