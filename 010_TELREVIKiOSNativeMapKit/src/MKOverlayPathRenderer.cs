@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using TELREVIK.iOS.Native.Internals;
+using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.CoreGraphics;
 using TELREVIK.iOS.Native.UIKit;
 
