@@ -156,7 +156,7 @@ public class Commands
                 continue;
             }
             string number = record.Kind == "Button" ? "#" + (++button) + " " : string.Empty;
-            string content = record.Image != null ? "[" + record.Image + "]" : string.Empty;
+            string content = record.Image != null ? "[" + (record.Image == string.Empty ? "image" : record.Image) + "]" : string.Empty;
             if (!string.IsNullOrEmpty(record.Text))
             {
                 content += (content.Length > 0 ? " " : string.Empty) + "\"" + record.Text.Replace("\n", "\\n") + "\"";
@@ -222,6 +222,9 @@ public class Commands
             + ", tempo " + Private<float>(playback, "bpmPitch").ToString("0.00", CultureInfo.InvariantCulture)
             + " (bpm " + playback.bpm.ToString("0.#", CultureInfo.InvariantCulture) + "), auto-play " + (playback.autoPlay ? "on" : "off")
             + ", volume " + AudioListener.volume.ToString("0.00", CultureInfo.InvariantCulture));
+
+        Behaviour bloom = (Behaviour)Camera.main.GetComponent("BloomAndFlares");
+        text.AppendLine("camera: looks at " + CameraPositions.Instance.transform.position + ", turned " + Camera.main.transform.eulerAngles + ", bloom " + (bloom.enabled ? "on" : "off"));
 
         AudioEchoFilter echo = (AudioEchoFilter)UnityEngine.Object.FindObjectOfType(typeof(AudioEchoFilter));
         AudioReverbFilter reverb = (AudioReverbFilter)UnityEngine.Object.FindObjectOfType(typeof(AudioReverbFilter));

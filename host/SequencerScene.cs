@@ -74,6 +74,9 @@ public static class SequencerScene
         playback.opacityOn = 0.9f;
         Material noteOff = new Material { name = "Note Off" };
         Material noteOn = new Material { name = "Note On" };
+        // The materials start with the tint of the first channel shown, Ins2.
+        noteOff.SetColor("_TintColor", new Color(0.2f, 0.7f, 1f, playback.opacityOff));
+        noteOn.SetColor("_TintColor", new Color(0.2f, 0.7f, 1f, playback.opacityOn));
         playback.noteOffMaterials = new Material[] { noteOff };
         playback.noteOnMaterials = new Material[] { noteOn };
         GameObject seekBar = Solid("Seek Bar", null, 0f, 7.5f, 0.2f, 16f);
