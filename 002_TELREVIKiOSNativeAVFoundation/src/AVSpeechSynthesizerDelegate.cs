@@ -42,25 +42,13 @@ namespace TELREVIK.iOS.Native.AVFoundation {
 		protected override void _InitImplementedMethods() {
 			base._InitImplementedMethods();
 			List<string> selectors = new List<string>();
-			_Hook(new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidCancel), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didCancelSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didCancelSpeechUtterance:", selectors);
-			_Hook(new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidContinue), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didContinueSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didContinueSpeechUtterance:", selectors);
-			_Hook(new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidFinish), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didFinishSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didFinishSpeechUtterance:", selectors);
-			_Hook(new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidPause), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didPauseSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didPauseSpeechUtterance:", selectors);
-			_Hook(new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidStart), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didStartSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didStartSpeechUtterance:", selectors);
-			_Hook(new Action<AVSpeechSynthesizer, NSRange, AVSpeechUtterance>(WillSpeakRangeOfSpeechString), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_willSpeakRangeOfSpeechString_utterance__handler, _synthesizer_characterRange_utterance_callback, "speechSynthesizer:willSpeakRangeOfSpeechString:utterance:", selectors);
-			if (selectors.Count > 0) {
-				UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(selectors));
-			}
-		}
-
-		/// <summary>
-		/// A delegate bound to a virtual method resolves to the most derived override, so its
-		/// DeclaringType differs from this class only when a subclass overrides the method.
-		/// </summary>
-		private void _Hook(Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors) {
-			if (method.Method.DeclaringType == typeof(AVSpeechSynthesizerDelegate)) return;
-			setHandler(Uuid, _CallbackCache._Add(callback, method, this));
-			selectors.Add(selector);
+			_Hook(typeof(AVSpeechSynthesizerDelegate), new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidCancel), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didCancelSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didCancelSpeechUtterance:", selectors);
+			_Hook(typeof(AVSpeechSynthesizerDelegate), new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidContinue), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didContinueSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didContinueSpeechUtterance:", selectors);
+			_Hook(typeof(AVSpeechSynthesizerDelegate), new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidFinish), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didFinishSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didFinishSpeechUtterance:", selectors);
+			_Hook(typeof(AVSpeechSynthesizerDelegate), new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidPause), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didPauseSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didPauseSpeechUtterance:", selectors);
+			_Hook(typeof(AVSpeechSynthesizerDelegate), new Action<AVSpeechSynthesizer, AVSpeechUtterance>(DidStart), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_didStartSpeechUtterance__handler, _synthesizer_utterance_callback, "speechSynthesizer:didStartSpeechUtterance:", selectors);
+			_Hook(typeof(AVSpeechSynthesizerDelegate), new Action<AVSpeechSynthesizer, NSRange, AVSpeechUtterance>(WillSpeakRangeOfSpeechString), UP_AVSpeechSynthesizerDelegate_set__speechSynthesizer_willSpeakRangeOfSpeechString_utterance__handler, _synthesizer_characterRange_utterance_callback, "speechSynthesizer:willSpeakRangeOfSpeechString:utterance:", selectors);
+			_AnnounceOptionals(selectors);
 		}
 
 		public virtual void DidCancel(AVSpeechSynthesizer synthesizer, AVSpeechUtterance utterance) {}

@@ -73,39 +73,27 @@ namespace TELREVIK.iOS.Native.MapKit {
 		protected override void _InitImplementedMethods() {
 			base._InitImplementedMethods();
 			List<string> selectors = new List<string>();
-			_Hook(new Action<MKMapView, MKAnnotationView, UIControl>(CalloutAccessoryControlTapped), UP_MKMapViewDelegate_set__mapView_annotationView_calloutAccessoryControlTapped__handler, _mapView_view_control_callback, "mapView:annotationView:calloutAccessoryControlTapped:", selectors);
-			_Hook(new Action<MKMapView, MKAnnotationView, MKAnnotationViewDragState, MKAnnotationViewDragState>(DidChangeDragState), UP_MKMapViewDelegate_set__mapView_annotationView_didChangeDragState_fromOldState__handler, _mapView_view_newState_oldState_callback, "mapView:annotationView:didChangeDragState:fromOldState:", selectors);
-			_Hook(new Action<MKMapView, object[]>(DidAddAnnotationViews), UP_MKMapViewDelegate_set__mapView_didAddAnnotationViews__handler, _mapView_views_callback, "mapView:didAddAnnotationViews:", selectors);
-			_Hook(new Action<MKMapView, object[]>(DidAddOverlayRenderers), UP_MKMapViewDelegate_set__mapView_didAddOverlayRenderers__handler, _mapView_renderers_callback, "mapView:didAddOverlayRenderers:", selectors);
-			_Hook(new Action<MKMapView, MKUserTrackingMode, bool>(DidChangeUserTrackingMode), UP_MKMapViewDelegate_set__mapView_didChangeUserTrackingMode_animated__handler, _mapView_mode_animated_callback, "mapView:didChangeUserTrackingMode:animated:", selectors);
-			_Hook(new Action<MKMapView, MKAnnotationView>(DidDeselect), UP_MKMapViewDelegate_set__mapView_didDeselectAnnotationView__handler, _mapView_view_callback, "mapView:didDeselectAnnotationView:", selectors);
-			_Hook(new Action<MKMapView, NSError>(DidFailToLocateUser), UP_MKMapViewDelegate_set__mapView_didFailToLocateUserWithError__handler, _mapView_error_callback, "mapView:didFailToLocateUserWithError:", selectors);
-			_Hook(new Action<MKMapView, MKAnnotationView>(DidSelect), UP_MKMapViewDelegate_set__mapView_didSelectAnnotationView__handler, _mapView_view_callback, "mapView:didSelectAnnotationView:", selectors);
-			_Hook(new Action<MKMapView, MKUserLocation>(DidUpdate), UP_MKMapViewDelegate_set__mapView_didUpdateUserLocation__handler, _mapView_userLocation_callback, "mapView:didUpdateUserLocation:", selectors);
-			_Hook(new Action<MKMapView, bool>(RegionDidChangeAnimated), UP_MKMapViewDelegate_set__mapView_regionDidChangeAnimated__handler, _mapView_animated_callback, "mapView:regionDidChangeAnimated:", selectors);
-			_Hook(new Action<MKMapView, bool>(RegionWillChangeAnimated), UP_MKMapViewDelegate_set__mapView_regionWillChangeAnimated__handler, _mapView_animated_callback, "mapView:regionWillChangeAnimated:", selectors);
-			_Hook(new Func<MKMapView, MKOverlay, MKOverlayRenderer>(Renderer), UP_MKMapViewDelegate_set__mapView_rendererForOverlay__handler, _mapView_overlay_MKOverlayRenderer_callback, "mapView:rendererForOverlay:", selectors);
-			_Hook(new Func<MKMapView, MKAnnotation, MKAnnotationView>(View), UP_MKMapViewDelegate_set__mapView_viewForAnnotation__handler, _mapView_annotation_MKAnnotationView_callback, "mapView:viewForAnnotation:", selectors);
-			_Hook(new Action<MKMapView, NSError>(DidFailLoading), UP_MKMapViewDelegate_set__mapViewDidFailLoadingMap_withError__handler, _mapView_error_callback, "mapViewDidFailLoadingMap:withError:", selectors);
-			_Hook(new Action<MKMapView>(DidFinishLoading), UP_MKMapViewDelegate_set__mapViewDidFinishLoadingMap__handler, _mapView_callback, "mapViewDidFinishLoadingMap:", selectors);
-			_Hook(new Action<MKMapView, bool>(DidFinishRendering), UP_MKMapViewDelegate_set__mapViewDidFinishRenderingMap_fullyRendered__handler, _mapView_fullyRendered_callback, "mapViewDidFinishRenderingMap:fullyRendered:", selectors);
-			_Hook(new Action<MKMapView>(DidStopLocatingUser), UP_MKMapViewDelegate_set__mapViewDidStopLocatingUser__handler, _mapView_callback, "mapViewDidStopLocatingUser:", selectors);
-			_Hook(new Action<MKMapView>(WillStartLoading), UP_MKMapViewDelegate_set__mapViewWillStartLoadingMap__handler, _mapView_callback, "mapViewWillStartLoadingMap:", selectors);
-			_Hook(new Action<MKMapView>(WillStartLocatingUser), UP_MKMapViewDelegate_set__mapViewWillStartLocatingUser__handler, _mapView_callback, "mapViewWillStartLocatingUser:", selectors);
-			_Hook(new Action<MKMapView>(WillStartRendering), UP_MKMapViewDelegate_set__mapViewWillStartRenderingMap__handler, _mapView_callback, "mapViewWillStartRenderingMap:", selectors);
-			if (selectors.Count > 0) {
-				UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(selectors));
-			}
-		}
-
-		/// <summary>
-		/// A delegate bound to a virtual method resolves to the most derived override, so its
-		/// DeclaringType differs from this class only when a subclass overrides the method.
-		/// </summary>
-		private void _Hook(Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors) {
-			if (method.Method.DeclaringType == typeof(MKMapViewDelegate)) return;
-			setHandler(Uuid, _CallbackCache._Add(callback, method, this));
-			selectors.Add(selector);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, MKAnnotationView, UIControl>(CalloutAccessoryControlTapped), UP_MKMapViewDelegate_set__mapView_annotationView_calloutAccessoryControlTapped__handler, _mapView_view_control_callback, "mapView:annotationView:calloutAccessoryControlTapped:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, MKAnnotationView, MKAnnotationViewDragState, MKAnnotationViewDragState>(DidChangeDragState), UP_MKMapViewDelegate_set__mapView_annotationView_didChangeDragState_fromOldState__handler, _mapView_view_newState_oldState_callback, "mapView:annotationView:didChangeDragState:fromOldState:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, object[]>(DidAddAnnotationViews), UP_MKMapViewDelegate_set__mapView_didAddAnnotationViews__handler, _mapView_views_callback, "mapView:didAddAnnotationViews:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, object[]>(DidAddOverlayRenderers), UP_MKMapViewDelegate_set__mapView_didAddOverlayRenderers__handler, _mapView_renderers_callback, "mapView:didAddOverlayRenderers:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, MKUserTrackingMode, bool>(DidChangeUserTrackingMode), UP_MKMapViewDelegate_set__mapView_didChangeUserTrackingMode_animated__handler, _mapView_mode_animated_callback, "mapView:didChangeUserTrackingMode:animated:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, MKAnnotationView>(DidDeselect), UP_MKMapViewDelegate_set__mapView_didDeselectAnnotationView__handler, _mapView_view_callback, "mapView:didDeselectAnnotationView:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, NSError>(DidFailToLocateUser), UP_MKMapViewDelegate_set__mapView_didFailToLocateUserWithError__handler, _mapView_error_callback, "mapView:didFailToLocateUserWithError:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, MKAnnotationView>(DidSelect), UP_MKMapViewDelegate_set__mapView_didSelectAnnotationView__handler, _mapView_view_callback, "mapView:didSelectAnnotationView:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, MKUserLocation>(DidUpdate), UP_MKMapViewDelegate_set__mapView_didUpdateUserLocation__handler, _mapView_userLocation_callback, "mapView:didUpdateUserLocation:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, bool>(RegionDidChangeAnimated), UP_MKMapViewDelegate_set__mapView_regionDidChangeAnimated__handler, _mapView_animated_callback, "mapView:regionDidChangeAnimated:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, bool>(RegionWillChangeAnimated), UP_MKMapViewDelegate_set__mapView_regionWillChangeAnimated__handler, _mapView_animated_callback, "mapView:regionWillChangeAnimated:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Func<MKMapView, MKOverlay, MKOverlayRenderer>(Renderer), UP_MKMapViewDelegate_set__mapView_rendererForOverlay__handler, _mapView_overlay_MKOverlayRenderer_callback, "mapView:rendererForOverlay:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Func<MKMapView, MKAnnotation, MKAnnotationView>(View), UP_MKMapViewDelegate_set__mapView_viewForAnnotation__handler, _mapView_annotation_MKAnnotationView_callback, "mapView:viewForAnnotation:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, NSError>(DidFailLoading), UP_MKMapViewDelegate_set__mapViewDidFailLoadingMap_withError__handler, _mapView_error_callback, "mapViewDidFailLoadingMap:withError:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView>(DidFinishLoading), UP_MKMapViewDelegate_set__mapViewDidFinishLoadingMap__handler, _mapView_callback, "mapViewDidFinishLoadingMap:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView, bool>(DidFinishRendering), UP_MKMapViewDelegate_set__mapViewDidFinishRenderingMap_fullyRendered__handler, _mapView_fullyRendered_callback, "mapViewDidFinishRenderingMap:fullyRendered:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView>(DidStopLocatingUser), UP_MKMapViewDelegate_set__mapViewDidStopLocatingUser__handler, _mapView_callback, "mapViewDidStopLocatingUser:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView>(WillStartLoading), UP_MKMapViewDelegate_set__mapViewWillStartLoadingMap__handler, _mapView_callback, "mapViewWillStartLoadingMap:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView>(WillStartLocatingUser), UP_MKMapViewDelegate_set__mapViewWillStartLocatingUser__handler, _mapView_callback, "mapViewWillStartLocatingUser:", selectors);
+			_Hook(typeof(MKMapViewDelegate), new Action<MKMapView>(WillStartRendering), UP_MKMapViewDelegate_set__mapViewWillStartRenderingMap__handler, _mapView_callback, "mapViewWillStartRenderingMap:", selectors);
+			_AnnounceOptionals(selectors);
 		}
 
 		public virtual void CalloutAccessoryControlTapped(MKMapView mapView, MKAnnotationView view, UIControl control) {}

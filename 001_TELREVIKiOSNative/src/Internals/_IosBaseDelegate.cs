@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace TELREVIK.iOS.Native.Internals
@@ -35,6 +37,29 @@ namespace TELREVIK.iOS.Native.Internals
 		/// </summary>
 		protected virtual void _InitImplementedMethods()
 		{
+		}
+
+		/// <summary>
+		/// A delegate bound to a virtual method resolves to the most derived override, so its
+		/// DeclaringType differs from declaringBase (the class that declares the method) only when
+		/// a subclass overrides it; only then is a native handler installed and the selector listed.
+		/// </summary>
+		protected void _Hook(Type declaringBase, Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors)
+		{
+			if (method.Method.DeclaringType == declaringBase) return;
+			setHandler(Uuid, _CallbackCache._Add(callback, method, this));
+			selectors.Add(selector);
+		}
+
+		/// <summary>
+		/// Announces the listed optional selectors to the native helper in one list, if there are any.
+		/// </summary>
+		protected void _AnnounceOptionals(List<string> selectors)
+		{
+			if (selectors.Count > 0)
+			{
+				UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(selectors));
+			}
 		}
 	}
 }

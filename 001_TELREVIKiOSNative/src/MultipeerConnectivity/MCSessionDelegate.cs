@@ -44,26 +44,12 @@ namespace TELREVIK.iOS.Native.MultipeerConnectivity
         {
             base._InitImplementedMethods();
             List<string> selectors = new List<string>();
-            _Hook(new Action<MCSession, string, MCPeerID, NSURL, NSError>(DidFinishReceivingResourceWithName), UP_MCSessionDelegate_set__session_didFinishReceivingResourceWithName_fromPeer_atURL_withError__handler, _session_resourceName_peerID_localURL_error_callback, "session:didFinishReceivingResourceWithName:fromPeer:atURL:withError:", selectors);
-            _Hook(new Func<MCSession, object[], MCPeerID, bool>(DidReceiveCertificate), UP_MCSessionDelegate_set__session_didReceiveCertificate_fromPeer_certificateHandler__handler, _session_certificate_peerID_bool_callback, "session:didReceiveCertificate:fromPeer:certificateHandler:", selectors);
-            _Hook(new Action<MCSession, NSData, MCPeerID>(DidReceive), UP_MCSessionDelegate_set__session_didReceiveData_fromPeer__handler, _session_data_peerID_callback, "session:didReceiveData:fromPeer:", selectors);
-            _Hook(new Action<MCSession, string, MCPeerID, NSProgress>(DidStartReceivingResourceWithName), UP_MCSessionDelegate_set__session_didStartReceivingResourceWithName_fromPeer_withProgress__handler, _session_resourceName_peerID_progress_callback, "session:didStartReceivingResourceWithName:fromPeer:withProgress:", selectors);
-            _Hook(new Action<MCSession, MCPeerID, MCSessionState>(DidChange), UP_MCSessionDelegate_set__session_peer_didChangeState__handler, _session_peerID_state_callback, "session:peer:didChangeState:", selectors);
-            if (selectors.Count > 0)
-            {
-                UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(selectors));
-            }
-        }
-
-        /// <summary>
-        /// A delegate bound to a virtual method resolves to the most derived override, so its
-        /// DeclaringType differs from this class only when a subclass overrides the method.
-        /// </summary>
-        private void _Hook(Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors)
-        {
-            if (method.Method.DeclaringType == typeof(MCSessionDelegate)) return;
-            setHandler(Uuid, _CallbackCache._Add(callback, method, this));
-            selectors.Add(selector);
+            _Hook(typeof(MCSessionDelegate), new Action<MCSession, string, MCPeerID, NSURL, NSError>(DidFinishReceivingResourceWithName), UP_MCSessionDelegate_set__session_didFinishReceivingResourceWithName_fromPeer_atURL_withError__handler, _session_resourceName_peerID_localURL_error_callback, "session:didFinishReceivingResourceWithName:fromPeer:atURL:withError:", selectors);
+            _Hook(typeof(MCSessionDelegate), new Func<MCSession, object[], MCPeerID, bool>(DidReceiveCertificate), UP_MCSessionDelegate_set__session_didReceiveCertificate_fromPeer_certificateHandler__handler, _session_certificate_peerID_bool_callback, "session:didReceiveCertificate:fromPeer:certificateHandler:", selectors);
+            _Hook(typeof(MCSessionDelegate), new Action<MCSession, NSData, MCPeerID>(DidReceive), UP_MCSessionDelegate_set__session_didReceiveData_fromPeer__handler, _session_data_peerID_callback, "session:didReceiveData:fromPeer:", selectors);
+            _Hook(typeof(MCSessionDelegate), new Action<MCSession, string, MCPeerID, NSProgress>(DidStartReceivingResourceWithName), UP_MCSessionDelegate_set__session_didStartReceivingResourceWithName_fromPeer_withProgress__handler, _session_resourceName_peerID_progress_callback, "session:didStartReceivingResourceWithName:fromPeer:withProgress:", selectors);
+            _Hook(typeof(MCSessionDelegate), new Action<MCSession, MCPeerID, MCSessionState>(DidChange), UP_MCSessionDelegate_set__session_peer_didChangeState__handler, _session_peerID_state_callback, "session:peer:didChangeState:", selectors);
+            _AnnounceOptionals(selectors);
         }
 
         public virtual void DidFinishReceivingResourceWithName(MCSession session, string resourceName, MCPeerID peerID, NSURL localURL, NSError error) {}

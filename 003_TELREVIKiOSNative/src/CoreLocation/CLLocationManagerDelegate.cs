@@ -64,36 +64,22 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		{
 			base._InitImplementedMethods();
 			List<string> selectors = new List<string>();
-			_Hook(new Action<CLLocationManager, CLAuthorizationStatus>(DidChange), UP_CLLocationManagerDelegate_set__locationManager_didChangeAuthorizationStatus__handler, _manager_status_callback, "locationManager:didChangeAuthorizationStatus:", selectors);
-			_Hook(new Action<CLLocationManager, CLRegionState, CLRegion>(DidDetermine), UP_CLLocationManagerDelegate_set__locationManager_didDetermineState_forRegion__handler, _manager_state_region_callback, "locationManager:didDetermineState:forRegion:", selectors);
-			_Hook(new Action<CLLocationManager, CLRegion>(DidEnter), UP_CLLocationManagerDelegate_set__locationManager_didEnterRegion__handler, _manager_region_callback, "locationManager:didEnterRegion:", selectors);
-			_Hook(new Action<CLLocationManager, CLRegion>(DidExit), UP_CLLocationManagerDelegate_set__locationManager_didExitRegion__handler, _manager_region_callback, "locationManager:didExitRegion:", selectors);
-			_Hook(new Action<CLLocationManager, NSError>(DidFail), UP_CLLocationManagerDelegate_set__locationManager_didFailWithError__handler, _manager_error_callback, "locationManager:didFailWithError:", selectors);
-			_Hook(new Action<CLLocationManager, NSError>(DidFinishDeferredUpdates), UP_CLLocationManagerDelegate_set__locationManager_didFinishDeferredUpdatesWithError__handler, _manager_error_callback, "locationManager:didFinishDeferredUpdatesWithError:", selectors);
-			_Hook(new Action<CLLocationManager, object[], CLBeaconRegion>(DidRangeBeacons), UP_CLLocationManagerDelegate_set__locationManager_didRangeBeacons_inRegion__handler, _manager_beacons_region_callback, "locationManager:didRangeBeacons:inRegion:", selectors);
-			_Hook(new Action<CLLocationManager, CLRegion>(DidStartMonitoring), UP_CLLocationManagerDelegate_set__locationManager_didStartMonitoringForRegion__handler, _manager_region_callback, "locationManager:didStartMonitoringForRegion:", selectors);
-			_Hook(new Action<CLLocationManager, CLHeading>(DidUpdate), UP_CLLocationManagerDelegate_set__locationManager_didUpdateHeading__handler, _manager_newHeading_callback, "locationManager:didUpdateHeading:", selectors);
-			_Hook(new Action<CLLocationManager, object[]>(DidUpdateLocations), UP_CLLocationManagerDelegate_set__locationManager_didUpdateLocations__handler, _manager_locations_callback, "locationManager:didUpdateLocations:", selectors);
-			_Hook(new Action<CLLocationManager, CLRegion, NSError>(MonitoringDidFail), UP_CLLocationManagerDelegate_set__locationManager_monitoringDidFailForRegion_withError__handler, _manager_region_error_callback, "locationManager:monitoringDidFailForRegion:withError:", selectors);
-			_Hook(new Action<CLLocationManager, CLBeaconRegion, NSError>(RangingBeaconsDidFail), UP_CLLocationManagerDelegate_set__locationManager_rangingBeaconsDidFailForRegion_withError__handler, _CLLocationManager_CLBeaconRegion_NSError_callback, "locationManager:rangingBeaconsDidFailForRegion:withError:", selectors);
-			_Hook(new Action<CLLocationManager>(DidPauseLocationUpdates), UP_CLLocationManagerDelegate_set__locationManagerDidPauseLocationUpdates__handler, _manager_callback, "locationManagerDidPauseLocationUpdates:", selectors);
-			_Hook(new Action<CLLocationManager>(DidResumeLocationUpdates), UP_CLLocationManagerDelegate_set__locationManagerDidResumeLocationUpdates__handler, _manager_callback, "locationManagerDidResumeLocationUpdates:", selectors);
-			_Hook(new Func<CLLocationManager, bool>(ShouldDisplayHeadingCalibration), UP_CLLocationManagerDelegate_set__locationManagerShouldDisplayHeadingCalibration__handler, _manager_bool_callback, "locationManagerShouldDisplayHeadingCalibration:", selectors);
-			if (selectors.Count > 0)
-			{
-				UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(selectors));
-			}
-		}
-
-		/// <summary>
-		/// A delegate bound to a virtual method resolves to the most derived override, so its
-		/// DeclaringType differs from this class only when a subclass overrides the method.
-		/// </summary>
-		private void _Hook(Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors)
-		{
-			if (method.Method.DeclaringType == typeof(CLLocationManagerDelegate)) return;
-			setHandler(Uuid, _CallbackCache._Add(callback, method, this));
-			selectors.Add(selector);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLAuthorizationStatus>(DidChange), UP_CLLocationManagerDelegate_set__locationManager_didChangeAuthorizationStatus__handler, _manager_status_callback, "locationManager:didChangeAuthorizationStatus:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLRegionState, CLRegion>(DidDetermine), UP_CLLocationManagerDelegate_set__locationManager_didDetermineState_forRegion__handler, _manager_state_region_callback, "locationManager:didDetermineState:forRegion:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLRegion>(DidEnter), UP_CLLocationManagerDelegate_set__locationManager_didEnterRegion__handler, _manager_region_callback, "locationManager:didEnterRegion:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLRegion>(DidExit), UP_CLLocationManagerDelegate_set__locationManager_didExitRegion__handler, _manager_region_callback, "locationManager:didExitRegion:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, NSError>(DidFail), UP_CLLocationManagerDelegate_set__locationManager_didFailWithError__handler, _manager_error_callback, "locationManager:didFailWithError:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, NSError>(DidFinishDeferredUpdates), UP_CLLocationManagerDelegate_set__locationManager_didFinishDeferredUpdatesWithError__handler, _manager_error_callback, "locationManager:didFinishDeferredUpdatesWithError:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, object[], CLBeaconRegion>(DidRangeBeacons), UP_CLLocationManagerDelegate_set__locationManager_didRangeBeacons_inRegion__handler, _manager_beacons_region_callback, "locationManager:didRangeBeacons:inRegion:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLRegion>(DidStartMonitoring), UP_CLLocationManagerDelegate_set__locationManager_didStartMonitoringForRegion__handler, _manager_region_callback, "locationManager:didStartMonitoringForRegion:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLHeading>(DidUpdate), UP_CLLocationManagerDelegate_set__locationManager_didUpdateHeading__handler, _manager_newHeading_callback, "locationManager:didUpdateHeading:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, object[]>(DidUpdateLocations), UP_CLLocationManagerDelegate_set__locationManager_didUpdateLocations__handler, _manager_locations_callback, "locationManager:didUpdateLocations:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLRegion, NSError>(MonitoringDidFail), UP_CLLocationManagerDelegate_set__locationManager_monitoringDidFailForRegion_withError__handler, _manager_region_error_callback, "locationManager:monitoringDidFailForRegion:withError:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager, CLBeaconRegion, NSError>(RangingBeaconsDidFail), UP_CLLocationManagerDelegate_set__locationManager_rangingBeaconsDidFailForRegion_withError__handler, _CLLocationManager_CLBeaconRegion_NSError_callback, "locationManager:rangingBeaconsDidFailForRegion:withError:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager>(DidPauseLocationUpdates), UP_CLLocationManagerDelegate_set__locationManagerDidPauseLocationUpdates__handler, _manager_callback, "locationManagerDidPauseLocationUpdates:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Action<CLLocationManager>(DidResumeLocationUpdates), UP_CLLocationManagerDelegate_set__locationManagerDidResumeLocationUpdates__handler, _manager_callback, "locationManagerDidResumeLocationUpdates:", selectors);
+			_Hook(typeof(CLLocationManagerDelegate), new Func<CLLocationManager, bool>(ShouldDisplayHeadingCalibration), UP_CLLocationManagerDelegate_set__locationManagerShouldDisplayHeadingCalibration__handler, _manager_bool_callback, "locationManagerShouldDisplayHeadingCalibration:", selectors);
+			_AnnounceOptionals(selectors);
 		}
 
 		public virtual void DidChange(CLLocationManager manager, CLAuthorizationStatus status) {}

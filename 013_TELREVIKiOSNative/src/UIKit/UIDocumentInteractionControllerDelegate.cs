@@ -57,32 +57,18 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             base._InitImplementedMethods();
             List<string> selectors = new List<string>();
-            _Hook(new Action<UIDocumentInteractionController, string>(DidEndSendingToApplication), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionController_didEndSendingToApplication__handler, _controller_application_callback, "documentInteractionController:didEndSendingToApplication:", selectors);
-            _Hook(new Action<UIDocumentInteractionController, string>(WillBeginSendingToApplication), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionController_willBeginSendingToApplication__handler, _controller_application_callback, "documentInteractionController:willBeginSendingToApplication:", selectors);
-            _Hook(new Action<UIDocumentInteractionController>(DidDismissOpenInMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerDidDismissOpenInMenu__handler, _controller_callback, "documentInteractionControllerDidDismissOpenInMenu:", selectors);
-            _Hook(new Action<UIDocumentInteractionController>(DidDismissOptionsMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerDidDismissOptionsMenu__handler, _controller_callback, "documentInteractionControllerDidDismissOptionsMenu:", selectors);
-            _Hook(new Action<UIDocumentInteractionController>(DidEndPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerDidEndPreview__handler, _controller_callback, "documentInteractionControllerDidEndPreview:", selectors);
-            _Hook(new Func<UIDocumentInteractionController, Rect>(RectForPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerRectForPreview__handler, _controller_Rect_callback, "documentInteractionControllerRectForPreview:", selectors);
-            _Hook(new Func<UIDocumentInteractionController, UIViewController>(ViewControllerForPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerViewControllerForPreview__handler, _controller_UIViewController_callback, "documentInteractionControllerViewControllerForPreview:", selectors);
-            _Hook(new Func<UIDocumentInteractionController, UIView>(ViewForPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerViewForPreview__handler, _controller_UIView_callback, "documentInteractionControllerViewForPreview:", selectors);
-            _Hook(new Action<UIDocumentInteractionController>(WillBeginPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerWillBeginPreview__handler, _controller_callback, "documentInteractionControllerWillBeginPreview:", selectors);
-            _Hook(new Action<UIDocumentInteractionController>(WillPresentOpenInMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerWillPresentOpenInMenu__handler, _controller_callback, "documentInteractionControllerWillPresentOpenInMenu:", selectors);
-            _Hook(new Action<UIDocumentInteractionController>(WillPresentOptionsMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerWillPresentOptionsMenu__handler, _controller_callback, "documentInteractionControllerWillPresentOptionsMenu:", selectors);
-            if (selectors.Count > 0)
-            {
-                UP_ProtocolBase_add_optionals(Uuid, _Serializer._Serialize(selectors));
-            }
-        }
-
-        /// <summary>
-        /// A delegate bound to a virtual method resolves to the most derived override, so its
-        /// DeclaringType differs from this class only when a subclass overrides the method.
-        /// </summary>
-        private void _Hook(Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors)
-        {
-            if (method.Method.DeclaringType == typeof(UIDocumentInteractionControllerDelegate)) return;
-            setHandler(Uuid, _CallbackCache._Add(callback, method, this));
-            selectors.Add(selector);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController, string>(DidEndSendingToApplication), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionController_didEndSendingToApplication__handler, _controller_application_callback, "documentInteractionController:didEndSendingToApplication:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController, string>(WillBeginSendingToApplication), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionController_willBeginSendingToApplication__handler, _controller_application_callback, "documentInteractionController:willBeginSendingToApplication:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController>(DidDismissOpenInMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerDidDismissOpenInMenu__handler, _controller_callback, "documentInteractionControllerDidDismissOpenInMenu:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController>(DidDismissOptionsMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerDidDismissOptionsMenu__handler, _controller_callback, "documentInteractionControllerDidDismissOptionsMenu:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController>(DidEndPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerDidEndPreview__handler, _controller_callback, "documentInteractionControllerDidEndPreview:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Func<UIDocumentInteractionController, Rect>(RectForPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerRectForPreview__handler, _controller_Rect_callback, "documentInteractionControllerRectForPreview:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Func<UIDocumentInteractionController, UIViewController>(ViewControllerForPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerViewControllerForPreview__handler, _controller_UIViewController_callback, "documentInteractionControllerViewControllerForPreview:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Func<UIDocumentInteractionController, UIView>(ViewForPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerViewForPreview__handler, _controller_UIView_callback, "documentInteractionControllerViewForPreview:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController>(WillBeginPreview), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerWillBeginPreview__handler, _controller_callback, "documentInteractionControllerWillBeginPreview:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController>(WillPresentOpenInMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerWillPresentOpenInMenu__handler, _controller_callback, "documentInteractionControllerWillPresentOpenInMenu:", selectors);
+            _Hook(typeof(UIDocumentInteractionControllerDelegate), new Action<UIDocumentInteractionController>(WillPresentOptionsMenu), UP_UIDocumentInteractionControllerDelegate_set__documentInteractionControllerWillPresentOptionsMenu__handler, _controller_callback, "documentInteractionControllerWillPresentOptionsMenu:", selectors);
+            _AnnounceOptionals(selectors);
         }
 
         public virtual void DidEndSendingToApplication(UIDocumentInteractionController controller, string application) {}
