@@ -48,7 +48,8 @@ public class Commands
                     GameObject target = Find(rest);
                     if (target != null)
                     {
-                        EngineHost.Click(target);
+                        // As in Unity, an object whose collider is off gets no click.
+                        EngineHost.Click(target.collider == null || target.collider.enabled ? target : null);
                     }
                 }
                 break;
@@ -99,7 +100,7 @@ public class Commands
 
     GameObject Find(string name)
     {
-        GameObject found = EngineHost.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
+        GameObject found = TilesScene.Find(name) ?? EngineHost.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
         if (found == null)
         {
             output.WriteLine("no active object named \"" + name + "\"");
@@ -191,6 +192,10 @@ public class Commands
         if (AudioPlayback.Instance != null && AudioPlayback.Instance.Notes != null)
         {
             Sequencer(text);
+        }
+        if (TilePanel.Inst != null)
+        {
+            text.AppendLine(string.Join(Environment.NewLine, TilesScene.Screen()));
         }
         output.Write(text.ToString());
     }

@@ -24,9 +24,12 @@ public static class Program
             case "sequencer":
                 SequencerScene.Build(serverUrl);
                 break;
+            case "tiles":
+                TilesScene.Build();
+                break;
             // Other scenes get their case here.
             default:
-                Console.Error.WriteLine("usage: dotnet run --project host -- sequencer [--server URL]");
+                Console.Error.WriteLine("usage: dotnet run --project host -- sequencer [--server URL] | tiles");
                 return 2;
         }
 

@@ -52,6 +52,7 @@ namespace UnityEngine
 		{
 			user = new LocalUser();
 			reportedScores.Clear();
+			leaderboardShown = 0;
 		}
 
 		/// <summary>No leaderboard service here: fails unless signed in, else the score is kept in reportedScores.</summary>
@@ -61,6 +62,9 @@ namespace UnityEngine
 			if (callback != null) callback(user.authenticated);
 		}
 
-		public static void ShowLeaderboardUI() { }
+		/// <summary>Stand-in extra: how often the leaderboard page was asked for; no page is shown.</summary>
+		public static int leaderboardShown;
+
+		public static void ShowLeaderboardUI() { leaderboardShown++; }
 	}
 }
