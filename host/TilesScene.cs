@@ -236,16 +236,21 @@ public static class TilesScene
             notes.AddRange(Enumerable.Repeat(i.ToString(), sources[i].playCount - before));
             playCounts[sources[i]] = sources[i].playCount;
         }
-        yield return "notes played: " + (notes.Count == 0 ? "none" : string.Join(" ", notes));
+        yield return "notes played: " + List(notes, " ");
         yield return "banner: " + (AdBanner.Visible ? "shown at " + AdBanner.Side : "hidden");
-        yield return "sounds: " + string.Join(", ", AudioController.Played.Skip(played));
+        yield return "sounds: " + List(AudioController.Played.Skip(played), ", ");
         played = AudioController.Played.Count;
-        yield return "share/rate plug-in: " + string.Join("; ", PluginsHelper.GetPlugin().Asked.Skip(asked));
+        yield return "share/rate plug-in: " + List(PluginsHelper.GetPlugin().Asked.Skip(asked), "; ");
         asked = PluginsHelper.GetPlugin().Asked.Count;
-        yield return "Game Center: scores " + string.Join(", ", Social.reportedScores.Skip(reported).Select(s => s.Key + " " + s.Value))
+        yield return "Game Center: scores " + List(Social.reportedScores.Skip(reported).Select(s => s.Key + " " + s.Value), ", ")
             + (Social.leaderboardShown > leaderboards ? "; leaderboard shown" : string.Empty);
         reported = Social.reportedScores.Count;
         leaderboards = Social.leaderboardShown;
+    }
+
+    static string List(IEnumerable<string> items, string separator)
+    {
+        return items.Any() ? string.Join(separator, items) : "none";
     }
 
     static string Look(TileBtn tile)

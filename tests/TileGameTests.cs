@@ -171,6 +171,7 @@ public class TileGameTests : IDisposable
         Tap();
         Tap(false);
         Assert.Contains("R", Screen("row 1"));
+        Assert.DoesNotContain("to tap", output.ToString());
         Run("wait 1.1");
         Assert.Equal(1, TilePanel.hits);
         Assert.True(UI.Fail.activeSelf);

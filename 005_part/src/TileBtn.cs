@@ -61,7 +61,11 @@ public class TileBtn : MonoBehaviour {
 		collider.enabled = true;
 	}
 	
+	/// The run is lost: no tile takes a tap any more, and this one blinks.
 	public void Blink() {
+		foreach(TileBtn tb in TilePanel.Inst.GetComponentsInChildren<TileBtn>()) {
+			tb.collider.enabled = false;
+		}
 		StartCoroutine(BlinkCoroutine());
 	}
 	
