@@ -33,7 +33,6 @@ namespace UnityEngine
 		public bool loop;
 		public bool bypassEffects;
 		public bool playOnAwake = true;
-		public bool mute;
 		[field: NonSerialized]
 		public bool isPlaying { get; private set; }
 		/// <summary>Stand-in extras: how often Play and Stop were called.</summary>
@@ -98,7 +97,6 @@ namespace UnityEngine
 	public class AudioListener : Behaviour
 	{
 		public static float volume = 1f;
-		public static bool pause;
 	}
 
 	public class AudioEchoFilter : Behaviour

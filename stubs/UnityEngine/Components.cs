@@ -7,7 +7,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public bool orthographic;
-		public float orthographicSize = 5f;
 		public int cullingMask = -1;
 
 		/// <summary>The camera tagged MainCamera, else the first live camera.</summary>
@@ -91,7 +90,6 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public bool freezeRotation;
-		public bool isKinematic;
 	}
 
 	public class TextMesh : Component
@@ -121,11 +119,6 @@ namespace UnityEngine
 			pixels = new Color[width * height];
 		}
 
-		public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
-		public void SetPixel(int x, int y, Color c) { pixels[y * width + x] = c; }
-
-		public Color[] GetPixels() { return (Color[])pixels.Clone(); }
-
 		public Color32[] GetPixels32() { return pixels.Select(c => (Color32)c).ToArray(); }
 
 		public void SetPixels(Color[] colors) { SetPixels(0, 0, width, height, colors); }
@@ -137,8 +130,6 @@ namespace UnityEngine
 				for (int i = 0; i < blockWidth; i++)
 					pixels[(y + j) * width + x + i] = colors[j * blockWidth + i];
 		}
-
-		public void SetPixels32(Color32[] colors) { SetPixels(colors.Select(c => (Color)c).ToArray()); }
 
 		public void Apply() { }
 

@@ -23,7 +23,6 @@ namespace UnityEngine
 			AudioListener.volume = 1f;
 			Time.deltaTime = 0;
 			Application.platform = Application.Desktop;
-			Application.openedUrls.Clear();
 			Social.Reset();
 		}
 

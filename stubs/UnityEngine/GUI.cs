@@ -9,8 +9,6 @@ namespace UnityEngine
 
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-
 	/// <summary>Stand-in extra: one control an OnGUI pass drew.</summary>
 	public sealed class GuiRecord
 	{
@@ -35,7 +33,6 @@ namespace UnityEngine
 	{
 		public string text = "";
 		public Texture image;
-		public string tooltip = "";
 
 		public GUIContent() { }
 		public GUIContent(string text) { this.text = text; }
@@ -55,12 +52,9 @@ namespace UnityEngine
 	{
 		public string name = "";
 		public GUIStyleState normal = new GUIStyleState();
-		public GUIStyleState hover = new GUIStyleState();
 		public GUIStyleState active = new GUIStyleState();
 		public TextAnchor alignment;
 		public int fontSize;
-		public FontStyle fontStyle;
-		public bool wordWrap;
 
 		public GUIStyle() { }
 
@@ -71,8 +65,6 @@ namespace UnityEngine
 			normal.background = other.normal.background;
 			alignment = other.alignment;
 			fontSize = other.fontSize;
-			fontStyle = other.fontStyle;
-			wordWrap = other.wordWrap;
 		}
 
 		public static GUIStyle none { get { return new GUIStyle { name = "none" }; } }
@@ -90,13 +82,8 @@ namespace UnityEngine
 			return style;
 		}
 
-		public GUIStyle FindStyle(string styleName) { return GetStyle(styleName); }
-
-		public GUIStyle box { get { return GetStyle("box"); } set { styles["box"] = value; } }
 		public GUIStyle button { get { return GetStyle("button"); } set { styles["button"] = value; } }
 		public GUIStyle label { get { return GetStyle("label"); } set { styles["label"] = value; } }
-		public GUIStyle textField { get { return GetStyle("textfield"); } set { styles["textfield"] = value; } }
-		public GUIStyle textArea { get { return GetStyle("textarea"); } set { styles["textarea"] = value; } }
 	}
 
 	public static class GUI
@@ -244,7 +231,6 @@ namespace UnityEngine
 		public static string TextArea(string text, int maxLength, GUIStyle style, params GUILayoutOption[] options) { return GUI.EditLayout(text, maxLength); }
 
 		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
-		public static GUILayoutOption Height(float height) { return new GUILayoutOption(); }
 	}
 
 	public class TextEditor

@@ -104,8 +104,6 @@ namespace UnityEngine
 		/// <summary>Stops the coroutines started by this name, as in Unity.</summary>
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
 
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
-
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -250,7 +248,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -280,7 +278,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
 
 		public Vector3 TransformPoint(Vector3 p) { return rotation * Vector3.Scale(lossyScale, p) + position; }
 
@@ -290,8 +287,6 @@ namespace UnityEngine
 			Vector3 local = Quaternion.Inverse(rotation) * (p - position);
 			return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
 		}
-
-		public void Rotate(Vector3 eulers) { localRot = localRot * Quaternion.Euler(eulers); }
 
 		/// <summary>Setting the parent keeps the world position, rotation and scale, as in Unity.</summary>
 		public Transform parent
@@ -334,7 +329,5 @@ namespace UnityEngine
 			}
 			return t;
 		}
-
-		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 	}
 }

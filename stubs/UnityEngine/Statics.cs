@@ -13,7 +13,6 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float time { get { return (float)now; } }
 		internal static double now;
-		public static int frameCount { get { return Engine.frameCount; } }
 	}
 
 	public enum RuntimePlatform
@@ -30,14 +29,6 @@ namespace UnityEngine
 		/// <summary>A desktop value unless the host sets another.</summary>
 		public static RuntimePlatform platform = Desktop;
 		public static SystemLanguage systemLanguage = SystemLanguage.English;
-		/// <summary>Stand-in extra: the urls OpenURL was given, in order.</summary>
-		public static readonly List<string> openedUrls = new List<string>();
-
-		public static bool isEditor { get { return platform == RuntimePlatform.OSXEditor || platform == RuntimePlatform.WindowsEditor; } }
-
-		public static void OpenURL(string url) { openedUrls.Add(url); }
-
-		public static void Quit() { }
 	}
 
 	public static class Screen
@@ -56,13 +47,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
 		public static Touch[] touches { get { return new Touch[0]; } }
-		public static int touchCount { get { return 0; } }
-		public static Touch GetTouch(int index) { throw new IndexOutOfRangeException(); }
-		public static bool GetKeyDown(KeyCode key) { return false; }
-		public static bool GetKey(KeyCode key) { return false; }
 	}
-
-	public enum KeyCode { None = 0, Return = 13, Escape = 27, Space = 32 }
 
 	public static class Physics
 	{
@@ -153,18 +138,6 @@ namespace UnityEngine
 		public static void SetString(string key, string value) { Set(key, value); }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
-
-		public static void DeleteKey(string key)
-		{
-			Values.Remove(key);
-			Save();
-		}
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Save();
-		}
 
 		public static void Save()
 		{
