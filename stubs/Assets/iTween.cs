@@ -5,8 +5,8 @@ using UnityEngine;
 
 /// <summary>
 /// Each tween is an iTween component on its target that changes the target every frame for "time" seconds
-/// (after "delay"); it sends "onstart", "onupdate" (ValueTo: the current float) and "oncomplete" by name to the
-/// target, then removes itself. Easing is linear.
+/// (after "delay"); it sends "onstart" and "onupdate" (ValueTo: the current float) by name to the target, then
+/// removes itself. Easing is linear.
 /// </summary>
 public class iTween : MonoBehaviour
 {
@@ -129,7 +129,6 @@ public class iTween : MonoBehaviour
 		Apply(t);
 		if (t < 1f) return;
 		Halt();
-		Callback("oncomplete", null);
 	}
 
 	void Apply(float t)
