@@ -8,9 +8,6 @@ namespace UnityEngine
 	{
 		public int samples;
 		public int frequency = 44100;
-		public int channels = 1;
-
-		public float length { get { return frequency == 0 ? 0 : (float)samples / frequency; } }
 
 		/// <summary>A blank clip of that many samples.</summary>
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
@@ -18,7 +15,6 @@ namespace UnityEngine
 			AudioClip clip = new AudioClip();
 			clip.name = name;
 			clip.samples = lengthSamples;
-			clip.channels = channels;
 			clip.frequency = frequency;
 			return clip;
 		}
@@ -139,11 +135,8 @@ namespace UnityEngine
 			if (loaded.TryGetValue(key, out found)) return found;
 			string name = path.Substring(path.LastIndexOf('/') + 1);
 			if (systemTypeInstance == typeof(AudioClip)) found = AudioClip.Create(name, 44100 * PlaceholderSeconds, 1, 44100, false);
-			else if (systemTypeInstance == typeof(Texture2D) || systemTypeInstance == typeof(Texture)) found = new Texture2D(1, 1) { name = name };
 			if (found != null) loaded[key] = found;
 			return found;
 		}
-
-		public static Object Load(string path) { return Load(path, typeof(Object)); }
 	}
 }
