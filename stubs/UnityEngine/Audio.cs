@@ -60,8 +60,6 @@ namespace UnityEngine
 			position = 0;
 		}
 
-		public void Pause() { isPlaying = false; }
-
 		internal void Advance(float seconds)
 		{
 			if (!isPlaying || clip == null || clip.samples == 0) return;

@@ -55,7 +55,6 @@ namespace UnityEngine
 		Material shared;
 		[NonSerialized]
 		bool ownMaterial;
-		public bool enabled = true;
 
 		public Material sharedMaterial { get { return shared; } set { shared = value; ownMaterial = false; } }
 
@@ -95,7 +94,6 @@ namespace UnityEngine
 	public class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
 	}
 
 	public class Texture : Object
@@ -120,8 +118,6 @@ namespace UnityEngine
 		}
 
 		public Color32[] GetPixels32() { return pixels.Select(c => (Color32)c).ToArray(); }
-
-		public void SetPixels(Color[] colors) { SetPixels(0, 0, width, height, colors); }
 
 		/// <summary>A block of blockWidth x blockHeight pixels from (x, y), rows from the bottom.</summary>
 		public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors)

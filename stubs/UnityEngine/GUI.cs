@@ -38,8 +38,6 @@ namespace UnityEngine
 		public GUIContent(string text) { this.text = text; }
 		public GUIContent(Texture image) { this.image = image; }
 		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
-
-		public static GUIContent none { get { return new GUIContent(); } }
 	}
 
 	public class GUIStyleState
@@ -52,7 +50,6 @@ namespace UnityEngine
 	{
 		public string name = "";
 		public GUIStyleState normal = new GUIStyleState();
-		public GUIStyleState active = new GUIStyleState();
 		public TextAnchor alignment;
 		public int fontSize;
 
@@ -81,9 +78,6 @@ namespace UnityEngine
 			if (!styles.TryGetValue(styleName, out style)) styles[styleName] = style = new GUIStyle { name = styleName };
 			return style;
 		}
-
-		public GUIStyle button { get { return GetStyle("button"); } set { styles["button"] = value; } }
-		public GUIStyle label { get { return GetStyle("label"); } set { styles["label"] = value; } }
 	}
 
 	public static class GUI
@@ -108,8 +102,6 @@ namespace UnityEngine
 		/// <summary>Lower depth is drawn later, on top; input reaches it first.</summary>
 		public static int depth { get; set; }
 		public static GUISkin skin { get; set; } = defaultSkin;
-		public static Color color = Color.white;
-		public static bool enabled = true;
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 
 		internal static void BeginFrame() { passes = new List<Pass>(); }
@@ -184,30 +176,21 @@ namespace UnityEngine
 		}
 
 		public static void Box(Rect position, string text) { Record("Box", position, text, null); }
-		public static void Box(Rect position, string text, GUIStyle style) { Record("Box", position, text, null); }
-		public static void Box(Rect position, GUIContent content) { Record("Box", position, content.text, content.image); }
 
 		public static bool Button(Rect position, string text) { return Press(position, text, null); }
 		public static bool Button(Rect position, string text, GUIStyle style) { return Press(position, text, null); }
 		public static bool Button(Rect position, GUIContent content, GUIStyle style) { return Press(position, content.text, content.image); }
-		public static bool Button(Rect position, GUIContent content) { return Press(position, content.text, content.image); }
 		public static bool Button(Rect position, Texture image) { return Press(position, null, image); }
-		public static bool Button(Rect position, Texture image, GUIStyle style) { return Press(position, null, image); }
 
 		public static void Label(Rect position, string text) { Record("Label", position, text, null); }
 		public static void Label(Rect position, string text, GUIStyle style) { Record("Label", position, text, null); }
-		public static void Label(Rect position, GUIContent content) { Record("Label", position, content.text, content.image); }
 		public static void Label(Rect position, GUIContent content, GUIStyle style) { Record("Label", position, content.text, content.image); }
-		public static void Label(Rect position, Texture image) { Record("Label", position, null, image); }
 
 		public static void DrawTexture(Rect position, Texture image) { Record("Texture", position, null, image); }
 		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { Record("Texture", position, null, image); }
-		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { Record("Texture", position, null, image); }
 
 		public static string TextField(Rect position, string text) { return Edit("TextField", position, text, -1); }
 		public static string TextField(Rect position, string text, int maxLength) { return Edit("TextField", position, text, maxLength); }
-		public static string TextField(Rect position, string text, GUIStyle style) { return Edit("TextField", position, text, -1); }
-		public static string TextField(Rect position, string text, int maxLength, GUIStyle style) { return Edit("TextField", position, text, maxLength); }
 
 		public static string TextArea(Rect position, string text) { return Edit("TextArea", position, text, -1); }
 		public static string TextArea(Rect position, string text, int maxLength) { return Edit("TextArea", position, text, maxLength); }
@@ -229,8 +212,6 @@ namespace UnityEngine
 		public static string TextArea(string text, int maxLength, params GUILayoutOption[] options) { return GUI.EditLayout(text, maxLength); }
 		public static string TextArea(string text, GUIStyle style, params GUILayoutOption[] options) { return GUI.EditLayout(text, -1); }
 		public static string TextArea(string text, int maxLength, GUIStyle style, params GUILayoutOption[] options) { return GUI.EditLayout(text, maxLength); }
-
-		public static GUILayoutOption Width(float width) { return new GUILayoutOption(); }
 	}
 
 	public class TextEditor
