@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class AuxController : MonoBehaviour
 {
-    public virtual void ChangeSelection(ToggleButton sender)
-    {
-    }
+	public virtual void ChangeSelection(ToggleButton sender)
+	{
+	}
 }
