@@ -51,6 +51,8 @@ public class BindingsCoreTests : IDisposable
 		Assert.Same(peripheral, _ObjectCache._Create(typeof(CBPeripheral), "peripheral-1"));
 		// A known uuid gives the live wrapper whatever type is asked for; the callers' "as" makes a mismatch null.
 		Assert.Null(_ObjectCache._Create(typeof(CBCentralManager), "peripheral-1") as CBCentralManager);
+		// A delegate's (helper, string) constructor allocates a native helper, so only a live delegate comes back.
+		Assert.Null(_ObjectCache._Create(typeof(CBPeripheralDelegate), "delegate-1"));
 		// AddressBook wraps multi-value entries as plain CFType.
 		Assert.Equal(typeof(CFType), _ObjectCache._Create(typeof(CFType), "cf-1").GetType());
 	}
