@@ -233,8 +233,9 @@ public class Commands
 
         AudioEchoFilter echo = (AudioEchoFilter)UnityEngine.Object.FindObjectOfType(typeof(AudioEchoFilter));
         AudioReverbFilter reverb = (AudioReverbFilter)UnityEngine.Object.FindObjectOfType(typeof(AudioReverbFilter));
-        text.AppendLine("filters: echo delay " + echo.delay.ToString("0.#", CultureInfo.InvariantCulture) + " ms, wet mix " + echo.wetMix.ToString("0.00", CultureInfo.InvariantCulture)
-            + ", reverb decay time " + reverb.decayTime.ToString("0.00", CultureInfo.InvariantCulture));
+        text.AppendLine("filters: echo delay " + echo.delay.ToString("0.#", CultureInfo.InvariantCulture) + " ms, decay ratio " + echo.decayRatio.ToString("0.00", CultureInfo.InvariantCulture)
+            + ", wet mix " + echo.wetMix.ToString("0.00", CultureInfo.InvariantCulture)
+            + ", reverb level " + reverb.reverbLevel.ToString("0.00", CultureInfo.InvariantCulture) + ", decay time " + reverb.decayTime.ToString("0.00", CultureInfo.InvariantCulture));
 
         List<string> played = new List<string>();
         string[] names = { "Ins1", "Ins2", "Perc" };

@@ -101,12 +101,13 @@ public class SequencerJobsTests
     public void ReverbAndDelayControlsReachTheFilters()
     {
         SequencerHost host = new SequencerHost();
-        host.Run("drag Reverb Level 1", "click Delay Quarter", "drag Delay Level 0.8");
-        Assert.Equal("filters: echo delay 451.1 ms, wet mix 0.80, reverb decay time 2000.00", host.Line("filters:"));
-        Assert.Equal(2000f, EffectsController.Instance.reverbLevel);
+        host.Run("drag Reverb Level 1");
+        Assert.EndsWith("reverb level 2000.00, decay time 4.76", host.Line("filters:"));
+        host.Run("drag Reverb Decay 0.5");
+        Assert.EndsWith("reverb level 2000.00, decay time 10.05", host.Line("filters:"));
 
-        host.Run("drag Reverb Decay 0.5", "drag Delay Decay 0.2");
-        Assert.Equal("filters: echo delay 0.2 ms, wet mix 0.80, reverb decay time 10.05", host.Line("filters:"));
+        host.Run("click Delay Quarter", "drag Delay Decay 0.2", "drag Delay Level 0.8");
+        Assert.StartsWith("filters: echo delay 451.1 ms, decay ratio 0.20, wet mix 0.80,", host.Line("filters:"));
     }
 
     [Fact]

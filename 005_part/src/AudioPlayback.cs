@@ -186,7 +186,15 @@ public class AudioPlayback : MonoBehaviour
     {
         foreach (AudioReverbFilter filter in fxFiltersReverb)
         {
-            filter.decayTime = reverbLevel;
+            filter.reverbLevel = reverbLevel;
+        }
+    }
+
+    public void SetReverbDecay(float decayTime)
+    {
+        foreach (AudioReverbFilter filter in fxFiltersReverb)
+        {
+            filter.decayTime = decayTime;
         }
     }
 
@@ -203,6 +211,14 @@ public class AudioPlayback : MonoBehaviour
         foreach (AudioEchoFilter filter in fxFiltersDelay)
         {
             filter.wetMix = delayLevel;
+        }
+    }
+
+    public void SetDelayDecay(float decayRatio)
+    {
+        foreach (AudioEchoFilter filter in fxFiltersDelay)
+        {
+            filter.decayRatio = decayRatio;
         }
     }
 

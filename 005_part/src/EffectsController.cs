@@ -77,8 +77,7 @@ public class EffectsController : MonoBehaviour {
     public void SetReverbDecay(float decayValue)
     {
         reverbDecay = decayValue;
-        // The decay value is passed to SetReverbLevel, which sets the filters' decayTime.
-        AudioPlayback.Instance.SetReverbLevel(decayValue);
+        AudioPlayback.Instance.SetReverbDecay(decayValue);
     }
     
 
@@ -97,8 +96,7 @@ public class EffectsController : MonoBehaviour {
     public void SetDelayDecay(float decayValue)
     {
         delayDecay = decayValue;
-        // The decay value is passed to SetDelayTime, which sets the echo filters' delay.
-        AudioPlayback.Instance.SetDelayTime(decayValue);
+        AudioPlayback.Instance.SetDelayDecay(decayValue);
     }
 
     /// <summary>
