@@ -402,10 +402,9 @@ namespace TELREVIK.iOS.Native.MultipeerConnectivity
                 if (_DidReceiveCertificateHandler != null) {
                     return _DidReceiveCertificateHandler (session, certificate, peerID);
                 }
-                // Without a handler this answers false. Subscribing to any event installs this
-                // delegate, so certificate checks get false until didReceiveCertificateHandler is
-                // set.
-                return false;
+                // Without a handler this answers true, matching the native behaviour when a
+                // delegate does not implement the certificate callback.
+                return true;
             }
 
             internal EventHandler<DidReceiveEventArgs> _DidReceiveHandlers;
