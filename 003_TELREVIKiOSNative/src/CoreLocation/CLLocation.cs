@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 using TELREVIK.Utils;
@@ -328,10 +329,10 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		
 		public string _Serialize()
 		{
-			// JSON is built by hand using each double's current-culture ToString. For example,
+			// JSON is built by hand using each double's invariant-culture ToString. For example,
 			// (1.5, -2) gives {"latitude":1.5,"longitude":-2} where the decimal separator is a
 			// period.
-			return "{\"latitude\":" + this.latitude + ",\"longitude\":" + this.longitude + "}";
+			return "{\"latitude\":" + this.latitude.ToString(CultureInfo.InvariantCulture) + ",\"longitude\":" + this.longitude.ToString(CultureInfo.InvariantCulture) + "}";
 		}
 		
 		public static CLLocationCoordinate2D _Deserialize(object json)
