@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using TELREVIK.iOS.Native.Internals;
 using System.Collections.Generic;
+using System.Globalization;
 using TELREVIK.Utils;
 using TELREVIK.iOS.Native.CoreGraphics;
 
@@ -19,7 +20,7 @@ namespace TELREVIK.iOS.Native.CoreGraphics {
         }
 
         public string _Serialize() {
-            return "{\"dx\":" + dx + ",\"dy\":" + dy + "}";
+            return "{\"dx\":" + dx.ToString(CultureInfo.InvariantCulture) + ",\"dy\":" + dy.ToString(CultureInfo.InvariantCulture) + "}";
         }
         
         /// <summary>
