@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -26,6 +27,30 @@ public class SongDataTests
         Assert.Equal(SoundLoader.Scale.Lydian, SoundLoader.Instance.currentScale);
         Assert.False(AudioPlayback.Instance.AreEffectsOn(AudioPlayback.Channel.Ins1));
         Assert.Equal(0.4f, AudioPlayback.Instance.GetVolumeForChannel(AudioPlayback.Channel.Perc), 2);
+    }
+
+    [Fact]
+    public void SongSavedUnderACommaDecimalCultureLoadsTheSameNumbers()
+    {
+        SequencerHost host = new SequencerHost();
+        host.Run("drag Perc Volume 0.4", "drag Delay Level 0.3", "drag Reverb Decay 0.25", "drag Tempo 0.8", "drag Volume 0.6");
+        string song = AudioPlayback.Instance.SaveData();
+        CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        CultureInfo.CurrentCulture = comma;
+        try
+        {
+            string saved = AudioPlayback.Instance.SaveData();
+            new SequencerHost();
+            AudioPlayback.Instance.LoadData(saved);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+        }
+        EngineHost.Frame();
+
+        Assert.Equal(SequencerHost.Song(song), SequencerHost.Song(AudioPlayback.Instance.SaveData()));
     }
 
     [Fact]

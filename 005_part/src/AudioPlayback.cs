@@ -685,18 +685,18 @@ public class AudioPlayback : MonoBehaviour
         }
 
         saveString += "^";
-        saveString += EffectsController.Instance.reverbLevel + "*" + EffectsController.Instance.reverbDecay + "|";
-        saveString += EffectsController.Instance.delayLevel + "*" + EffectsController.Instance.delayDecay + "*" + ((int)EffectsController.Instance.currentDelay);
+        saveString += EffectsController.Instance.reverbLevel.ToString(CultureInfo.InvariantCulture) + "*" + EffectsController.Instance.reverbDecay.ToString(CultureInfo.InvariantCulture) + "|";
+        saveString += EffectsController.Instance.delayLevel.ToString(CultureInfo.InvariantCulture) + "*" + EffectsController.Instance.delayDecay.ToString(CultureInfo.InvariantCulture) + "*" + ((int)EffectsController.Instance.currentDelay);
         saveString += "^";
-        saveString += SoundLoader.Instance.ins1Tone + "*" + ins1Sources[0].volume + "*" + (ins1Sources[0].bypassEffects ? "0" : "1") + "|";
-        saveString += SoundLoader.Instance.ins2Tone + "*" + ins2Sources[0].volume + "*" + (ins2Sources[0].bypassEffects ? "0" : "1") + "|";
-        saveString += SoundLoader.Instance.percKit + "*" + percSources[0].volume + "*" + (percSources[0].bypassEffects ? "0" : "1");
+        saveString += SoundLoader.Instance.ins1Tone + "*" + ins1Sources[0].volume.ToString(CultureInfo.InvariantCulture) + "*" + (ins1Sources[0].bypassEffects ? "0" : "1") + "|";
+        saveString += SoundLoader.Instance.ins2Tone + "*" + ins2Sources[0].volume.ToString(CultureInfo.InvariantCulture) + "*" + (ins2Sources[0].bypassEffects ? "0" : "1") + "|";
+        saveString += SoundLoader.Instance.percKit + "*" + percSources[0].volume.ToString(CultureInfo.InvariantCulture) + "*" + (percSources[0].bypassEffects ? "0" : "1");
         saveString += "^";
         saveString += (int)SoundLoader.Instance.currentKey + "*" + (int)SoundLoader.Instance.currentScale;
         saveString += "^";
-        // Floats use the current culture here, while Load01 parses with '.' as the decimal
-        // separator.
-        saveString += AudioListener.volume + "*" + bpmPitch;
+        // Floats use the invariant culture here, matching Load01, which parses with '.' as the
+        // decimal separator.
+        saveString += AudioListener.volume.ToString(CultureInfo.InvariantCulture) + "*" + bpmPitch.ToString(CultureInfo.InvariantCulture);
 
         return saveString;
     }
@@ -804,8 +804,8 @@ public class AudioPlayback : MonoBehaviour
 
         string[] volume_tempo = pageData_Effects_Sounds_Scale_Tempo[4].Split('*');
         AudioListener.volume = float.Parse(volume_tempo[0], provider);
-        // The tempo is parsed without the '.' provider, unlike the other floats.
-        SetTempo(float.Parse(volume_tempo[1]));
+        // The tempo is parsed with the '.' provider, like the other floats.
+        SetTempo(float.Parse(volume_tempo[1], provider));
 
         // This object's component reapplies the UI settings after load.
         new GameObject("SetSettingsAfterLoad", typeof(SettingsRefresher));
