@@ -27,7 +27,7 @@ public class NumberX {
 		}
 		
 		for (int i = 0; i < buffer.Length; i++)  {
-			BaseValues += buffer.GetValue(i);
+			BaseValues += (char)(buffer[i] < 10 ? '0' + buffer[i] : 'A' + buffer[i] - 10);
 		}
 		BaseValues = BaseValues.TrimStart(new char[] { '0' });
 		
