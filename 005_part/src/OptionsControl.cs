@@ -248,6 +248,7 @@ public class OptionsControl : AuxController
 				if (GUI.Button(new Rect(position.x+position.width*0.5f+20,position.y+250,100,40),"CLOSE"))
 				{
 					mode = Mode.Off;
+					InputManager.Instance.allowed = true;
 				}
 				if (GUI.Button(new Rect(position.x+position.width*0.5f-120,position.y+250,100,40),"STEP/NET"))
 				{
@@ -280,6 +281,7 @@ public class OptionsControl : AuxController
 				if (GUI.Button(new Rect(position.x+30,position.y+190,100,40),"CLOSE"))
 				{
 					mode = Mode.Off;
+					InputManager.Instance.allowed = true;
 				}
 				break;
 			case Mode.SaveInfo:
