@@ -159,11 +159,8 @@ public sealed class PHPHandler : MonoBehaviour
                     Debug.Log("PHPHandler response from " + fn + " : " + test.text);
                 }
 
-                // Every backslash is stripped before decoding, which also removes escape sequences
-                // from the JSON.
-                string safe = test.text.Replace("\\", string.Empty);
                 // The top-level JSON value must be an array, otherwise the cast throws.
-                ArrayList jsd = (ArrayList)MiniJSON.JsonDecode(safe);
+                ArrayList jsd = (ArrayList)MiniJSON.JsonDecode(test.text);
 
                 if (callback != null)
                 {

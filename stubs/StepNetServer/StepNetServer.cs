@@ -44,7 +44,7 @@ namespace StepNetServer
             }
         }
 
-        // The client strips every backslash before decoding, so nothing may be escaped that needs one.
+        // Song text and names go out unescaped where JSON allows it.
         static readonly JsonSerializerOptions json = new JsonSerializerOptions
         {
             IncludeFields = true,
