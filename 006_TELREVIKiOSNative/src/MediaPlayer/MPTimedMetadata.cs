@@ -135,13 +135,13 @@ namespace TELREVIK.iOS.Native.MediaPlayer
 			{
 				add
 				{
-					// Registers for a notification whose name is the
-					// MPMoviePlayerTimedMetadataUserInfoKey string, from any sender.
-					NSNotificationCenter.DefaultCenter().AddObserver(MPMoviePlayerTimedMetadataUserInfoKey, null, value);
+					// Registers for the timed metadata updated notification, whose user info
+					// holds the metadata under MPMoviePlayerTimedMetadataUserInfoKey, from any sender.
+					NSNotificationCenter.DefaultCenter().AddObserver(MPMoviePlayerTimedMetadataUpdatedNotification, null, value);
 				}
 				remove
 				{
-					NSNotificationCenter.DefaultCenter().RemoveObserver(MPMoviePlayerTimedMetadataUserInfoKey, null, value);
+					NSNotificationCenter.DefaultCenter().RemoveObserver(MPMoviePlayerTimedMetadataUpdatedNotification, null, value);
 				}
 			}
 		}
@@ -266,11 +266,11 @@ namespace TELREVIK.iOS.Native.MediaPlayer
 		{
 			add
 			{
-				NSNotificationCenter.DefaultCenter().AddObserver(MPMoviePlayerTimedMetadataUserInfoKey, this, value);
+				NSNotificationCenter.DefaultCenter().AddObserver(MPMoviePlayerTimedMetadataUpdatedNotification, this, value);
 			}
 			remove
 			{
-				NSNotificationCenter.DefaultCenter().RemoveObserver(MPMoviePlayerTimedMetadataUserInfoKey, this, value);
+				NSNotificationCenter.DefaultCenter().RemoveObserver(MPMoviePlayerTimedMetadataUpdatedNotification, this, value);
 			}
 		}		 
 		
