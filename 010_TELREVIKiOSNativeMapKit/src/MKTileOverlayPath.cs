@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using TELREVIK.SharedCode;
 using TELREVIK.Utils;
 using _Init = TELREVIK.iOS.Native.Internals._MapsInit;
@@ -39,7 +40,7 @@ namespace TELREVIK.iOS.Native.MapKit
             return "{\"x\":" + x +
                 ",\"y\":" + y +
                 ",\"z\":" + z +
-                ",\"contentScaleFactor\":" + contentScaleFactor +
+                ",\"contentScaleFactor\":" + contentScaleFactor.ToString(CultureInfo.InvariantCulture) +
                 "}";
         }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using TELREVIK.iOS.Native.Internals;
 
 namespace TELREVIK.iOS.Native.MapKit
@@ -424,9 +425,9 @@ namespace TELREVIK.iOS.Native.MapKit
 		
 		public string _Serialize()
 		{
-			// This is built by string concatenation with double.ToString, for example
+			// This is built by string concatenation with invariant-culture double.ToString, for example
 			// MKMapPoint(1, 2.5) gives {"x":1,"y":2.5}.
-			return "{\"x\":" + x + ",\"y\":" + y + "}";
+			return "{\"x\":" + x.ToString(CultureInfo.InvariantCulture) + ",\"y\":" + y.ToString(CultureInfo.InvariantCulture) + "}";
 		}
 		
 		/// <summary>
@@ -567,7 +568,7 @@ namespace TELREVIK.iOS.Native.MapKit
 		{
 			// This uses the same concatenation as MKMapPoint, for example MKMapSize(3, 4) gives
 			// {"width":3,"height":4}.
-			return "{\"width\":" + width + ",\"height\":" + height + "}";
+			return "{\"width\":" + width.ToString(CultureInfo.InvariantCulture) + ",\"height\":" + height.ToString(CultureInfo.InvariantCulture) + "}";
 		}
 		
 		public static MKMapSize _Deserialize(object json)
