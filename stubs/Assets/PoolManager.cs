@@ -35,7 +35,7 @@ namespace PathologicalGames
 			}
 			else
 			{
-				instance = ((GameObject)Instantiate(prefab.gameObject)).transform;
+				instance = Instantiate(prefab.gameObject).transform;
 				prefabOf[instance] = prefab;
 			}
 			spawned.Add(instance);
