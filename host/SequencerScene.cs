@@ -79,8 +79,7 @@ public static class SequencerScene
         noteOn.SetColor("_TintColor", new Color(0.2f, 0.7f, 1f, playback.opacityOn));
         playback.noteOffMaterials = new Material[] { noteOff };
         playback.noteOnMaterials = new Material[] { noteOn };
-        GameObject seekBar = Solid("Seek Bar", null, 0f, 7.5f, 0.2f, 16f);
-        playback.seekBar = seekBar.transform;
+        playback.seekBar = Solid("Seek Bar", null, 0f, 7.5f, 0.2f, 16f).transform;
 
         SoundLoader soundLoader = new GameObject("SoundLoader").AddComponent<SoundLoader>();
         soundLoader.ins1Tones = Paths("Sounds/Ins1 Tone ", 4);
