@@ -153,8 +153,8 @@ namespace UnityEngine
 			System.IO.MemoryStream png = new System.IO.MemoryStream();
 			png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
 			byte[] header = new byte[13];
-			Big(header, 0, (uint)width);
-			Big(header, 4, (uint)height);
+			WriteBigEndian(header, 0, (uint)width);
+			WriteBigEndian(header, 4, (uint)height);
 			header[8] = 8;
 			header[9] = 6;
 			Chunk(png, "IHDR", header);
@@ -163,7 +163,7 @@ namespace UnityEngine
 			return png.ToArray();
 		}
 
-		static void Big(byte[] b, int at, uint v)
+		static void WriteBigEndian(byte[] b, int at, uint v)
 		{
 			b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v;
 		}
@@ -171,10 +171,10 @@ namespace UnityEngine
 		static void Chunk(System.IO.Stream s, string type, byte[] data)
 		{
 			byte[] b = new byte[12 + data.Length];
-			Big(b, 0, (uint)data.Length);
+			WriteBigEndian(b, 0, (uint)data.Length);
 			for (int i = 0; i < 4; i++) b[4 + i] = (byte)type[i];
 			Array.Copy(data, 0, b, 8, data.Length);
-			Big(b, 8 + data.Length, Crc(b, 4, 4 + data.Length));
+			WriteBigEndian(b, 8 + data.Length, Crc(b, 4, 4 + data.Length));
 			s.Write(b, 0, b.Length);
 		}
 
