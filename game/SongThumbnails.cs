@@ -55,22 +55,22 @@ public class SongThumbnails : MonoBehaviour
 		// Start fully transparent so the gaps between cells show through.
 		texture.SetPixels(0,0,64,64,blankColors);
 		
-		Color[] firstColors = new Color[9];
-		for(int i=0; i < firstColors.Length; i ++){
-			firstColors[i] = noColor;
+		Color[] emptyColors = new Color[9];
+		for(int i=0; i < emptyColors.Length; i ++){
+			emptyColors[i] = noColor;
 		}
 		
-		Color[] hihatColors = new Color[9];
-		for(int i=0; i < hihatColors.Length; i ++){
-			hihatColors[i] = colors[0];
+		Color[] ins1Colors = new Color[9];
+		for(int i=0; i < ins1Colors.Length; i ++){
+			ins1Colors[i] = colors[0];
 		}
-		Color[] snareColors = new Color[9];
-		for(int i=0; i < snareColors.Length; i ++){
-			snareColors[i] = colors[1];
+		Color[] ins2Colors = new Color[9];
+		for(int i=0; i < ins2Colors.Length; i ++){
+			ins2Colors[i] = colors[1];
 		}
-		Color[] kickColors = new Color[9];
-		for(int i=0; i < kickColors.Length; i ++){
-			kickColors[i] = colors[2];
+		Color[] percColors = new Color[9];
+		for(int i=0; i < percColors.Length; i ++){
+			percColors[i] = colors[2];
 		}
 		
 		// Fields split on '~'; the third holds pages split on '^', and only the first page is
@@ -96,20 +96,20 @@ public class SongThumbnails : MonoBehaviour
 				
 				// Each number is a 16-step bit mask; 5 gives "0000000000000101", setting rows 0
 				// and 2. Zero gives an empty string, padded to all zeros.
-				string hi = NumberX.DecimalToBase(int.Parse(notes[0]), 2).PadLeft(16, '0');
-				string sn = NumberX.DecimalToBase(int.Parse(notes[1]), 2).PadLeft(16, '0');
-				string ki = NumberX.DecimalToBase(int.Parse(notes[2]), 2).PadLeft(16, '0');
+				string ins1 = NumberX.DecimalToBase(int.Parse(notes[0]), 2).PadLeft(16, '0');
+				string ins2 = NumberX.DecimalToBase(int.Parse(notes[1]), 2).PadLeft(16, '0');
+				string perc = NumberX.DecimalToBase(int.Parse(notes[2]), 2).PadLeft(16, '0');
 				
-				// One colour per cell: hi-hat wins over snare, snare over kick.
+				// One colour per cell: Ins1 wins over Ins2, Ins2 over Perc.
 				for(int c=0; c < 16; c ++){
-					if(hi[15-c] == '1'){
-						texture.SetPixels(i*4, c*4, 3, 3, hihatColors);
-					}else if(sn[15-c] == '1'){
-						texture.SetPixels(i*4, c*4, 3, 3, snareColors);
-					}else if(ki[15-c] == '1'){
-						texture.SetPixels(i*4, c*4, 3, 3, kickColors);
+					if(ins1[15-c] == '1'){
+						texture.SetPixels(i*4, c*4, 3, 3, ins1Colors);
+					}else if(ins2[15-c] == '1'){
+						texture.SetPixels(i*4, c*4, 3, 3, ins2Colors);
+					}else if(perc[15-c] == '1'){
+						texture.SetPixels(i*4, c*4, 3, 3, percColors);
 					}else{
-						texture.SetPixels(i*4, c*4, 3, 3, firstColors);
+						texture.SetPixels(i*4, c*4, 3, 3, emptyColors);
 					}
 				}
 			}
