@@ -421,7 +421,7 @@ public class TilePanel : MonoBehaviour {
 	void UpdateResult () {
 		if(StepAmount>0) {
 			// Rows per second over the 50-row run. Example: 10 seconds gives 5.000/s.
-			CurrentSpeed = 50/userTime;
+			CurrentSpeed = StepAmount/userTime;
 			// Fewer hits than steps means the run ended on a miss.
 			if(StepAmount > hits) {
 				UIController.Inst.ShowFail();
