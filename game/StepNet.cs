@@ -145,7 +145,7 @@ public class StepNet : MonoBehaviour
 		if ((int)mode < subTitles.Length)
 		{
 			GUIContent content = new GUIContent (subTitles[(int)mode]);
-			if ((int)mode == (int)Mode.Featured)
+			if (mode == Mode.Featured)
 				content.image = featureStar;
 			if (mode == Mode.SearchResults)
 				content.text += " " + searchCount;
@@ -284,7 +284,7 @@ public class StepNet : MonoBehaviour
 						}
 					}
 				}
-				else if ((int)mode == (int)Mode.Featured)
+				else if (mode == Mode.Featured)
 				{
 					GUI.Label (new Rect (mainRect.x + 214, mainRect.y + 160, 519, 50), "Currently no featured songs! So get creating!\n" 
 						+ " If you make something great it might be considered for\na feature slot in the future!", guiSkin.GetStyle("centeredLabel"));
