@@ -113,11 +113,11 @@ namespace TELREVIK.iOS.Native.EventKit
 		
 		public virtual Object[] Calendars(EKEntityType entityType)
 		{			
-			// Despite its name, uuid holds an encoded array rather than an object id, so it goes
+			// encoded holds an encoded array rather than an object id, so it goes
 			// through _Serializer instead of _ObjectCache. The entity type is passed as its int
 			// value with no range check.
-			string uuid = UP_EKSource_calendarsForEntityType_(Uuid, (int)entityType);			
-			return _Serializer._Deserialize(uuid) as Object[];
+			string encoded = UP_EKSource_calendarsForEntityType_(Uuid, (int)entityType);			
+			return _Serializer._Deserialize(encoded) as Object[];
 		}
 		
 		

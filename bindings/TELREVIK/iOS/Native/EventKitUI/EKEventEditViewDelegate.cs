@@ -89,12 +89,12 @@ namespace TELREVIK.iOS.Native.EventKitUI
 			base._InitImplementedMethods();
 			// Captured by the closures below so the native callbacks reach this instance's
 			// overrides.
-			var deletedThis = this;
+			var self = this;
 			var baseType = typeof(EKEventEditViewDelegate);
 			List<string> optionalMethods = new List<string>();
 			_eventEditViewController_didCompleteWithAction__handler_ref = delegate (EKEventEditViewController controller, EKEventEditViewAction action)
 			{
-				deletedThis.DidComplete(controller, action);
+				self.DidComplete(controller, action);
 			};
 			_eventEditViewController_didCompleteWithAction__handler = _eventEditViewController_didCompleteWithAction__handler_ref;
 			// A delegate bound to a virtual method reports the most derived override.
@@ -106,7 +106,7 @@ namespace TELREVIK.iOS.Native.EventKitUI
 			{
 				_eventEditViewControllerDefaultCalendarForNewEvents__handler_ref = delegate (EKEventEditViewController controller)
 				{
-					return deletedThis.DefaultCalendarForNewEvents(controller);
+					return self.DefaultCalendarForNewEvents(controller);
 				};
 				_eventEditViewControllerDefaultCalendarForNewEvents__handler = _eventEditViewControllerDefaultCalendarForNewEvents__handler_ref;
 				optionalMethods.Add("eventEditViewControllerDefaultCalendarForNewEvents:");

@@ -65,10 +65,10 @@ namespace TELREVIK.iOS.Native.EventKitUI
 		protected override void _InitImplementedMethods()
 		{
 			base._InitImplementedMethods();
-			var deletedThis = this;
+			var self = this;
 			_eventViewController_didCompleteWithAction__handler_ref = delegate (EKEventViewController controller, EKEventViewAction action)
 			{
-				deletedThis.DidComplete(controller, action);
+				self.DidComplete(controller, action);
 			};
 			_eventViewController_didCompleteWithAction__handler = _eventViewController_didCompleteWithAction__handler_ref;
 		}

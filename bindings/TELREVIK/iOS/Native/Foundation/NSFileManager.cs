@@ -138,8 +138,8 @@ protected static extern string UP_NSFileManager_attributesOfFileSystemForPath_er
 /// </summary>
 public virtual Dictionary<object,object> AttributesOfFileSystem(string path, TELREVIK.iOS.Native.Foundation.NSError error)
 {
-	string resultTELREVIK = UP_NSFileManager_attributesOfFileSystemForPath_error_(Uuid, path, error != null ? error.Uuid : "");
-	return _Serializer._Deserialize(resultTELREVIK) as Dictionary<object,object>;
+	string result = UP_NSFileManager_attributesOfFileSystemForPath_error_(Uuid, path, error != null ? error.Uuid : "");
+	return _Serializer._Deserialize(result) as Dictionary<object,object>;
 }
 
 
@@ -149,8 +149,8 @@ protected static extern string UP_NSFileManager_attributesOfItemAtPath_error_(st
 
 public virtual Dictionary<object,object> AttributesOfItemAtPath(string path, TELREVIK.iOS.Native.Foundation.NSError error)
 {
-	string resultTELREVIK = UP_NSFileManager_attributesOfItemAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
-	return _Serializer._Deserialize(resultTELREVIK) as Dictionary<object,object>;
+	string result = UP_NSFileManager_attributesOfItemAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
+	return _Serializer._Deserialize(result) as Dictionary<object,object>;
 }
 
 
@@ -188,8 +188,8 @@ protected static extern string UP_NSFileManager_componentsToDisplayForPath_(stri
 /// </summary>
 public virtual object[] ComponentsToDisplay(string path)
 {
-	string resultTELREVIK = UP_NSFileManager_componentsToDisplayForPath_(Uuid, path);
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_componentsToDisplayForPath_(Uuid, path);
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -224,8 +224,8 @@ protected static extern string UP_NSFileManager_contentsOfDirectoryAtPath_error_
 
 public virtual object[] ContentsOfDirectoryAtPath(string path, TELREVIK.iOS.Native.Foundation.NSError error)
 {
-	string resultTELREVIK = UP_NSFileManager_contentsOfDirectoryAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_contentsOfDirectoryAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -237,8 +237,8 @@ public virtual object[] ContentsOfDirectoryAtURL(TELREVIK.iOS.Native.Foundation.
 {
 	// Enumeration options are flags and are sent as their uint value, so combined flags pass
 	// through unchanged. The keys array is serialized as a whole.
-	string resultTELREVIK = UP_NSFileManager_contentsOfDirectoryAtURL_includingPropertiesForKeys_options_error_(Uuid, url != null ? url.Uuid : "", _Serializer._Serialize(keys), (uint) mask, error != null ? error.Uuid : "");
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_contentsOfDirectoryAtURL_includingPropertiesForKeys_options_error_(Uuid, url != null ? url.Uuid : "", _Serializer._Serialize(keys), (uint) mask, error != null ? error.Uuid : "");
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -349,8 +349,8 @@ protected static extern string UP_NSFileManager_currentDirectoryPath(string objU
 /// </summary>
 public virtual string CurrentDirectoryPath()
 {
-	string resultTELREVIK = UP_NSFileManager_currentDirectoryPath(Uuid);
-	return resultTELREVIK;
+	string result = UP_NSFileManager_currentDirectoryPath(Uuid);
+	return result;
 }
 
 
@@ -364,8 +364,8 @@ protected static extern string UP_NSFileManager_delegate(string objUuid);
 /// </summary>
 public virtual object Delegate()
 {
-	string resultTELREVIK = UP_NSFileManager_delegate(Uuid);
-	return _Serializer._Deserialize(resultTELREVIK);
+	string result = UP_NSFileManager_delegate(Uuid);
+	return _Serializer._Deserialize(result);
 }
 
 
@@ -375,8 +375,8 @@ protected static extern string UP_NSFileManager_destinationOfSymbolicLinkAtPath_
 
 public virtual string DestinationOfSymbolicLinkAtPath(string path, TELREVIK.iOS.Native.Foundation.NSError error)
 {
-	string resultTELREVIK = UP_NSFileManager_destinationOfSymbolicLinkAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
-	return resultTELREVIK;
+	string result = UP_NSFileManager_destinationOfSymbolicLinkAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
+	return result;
 }
 
 
@@ -386,8 +386,8 @@ protected static extern string UP_NSFileManager_directoryContentsAtPath_(string 
 
 public virtual object[] DirectoryContentsAtPath(string path)
 {
-	string resultTELREVIK = UP_NSFileManager_directoryContentsAtPath_(Uuid, path);
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_directoryContentsAtPath_(Uuid, path);
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -397,8 +397,8 @@ protected static extern string UP_NSFileManager_displayNameAtPath_(string objUui
 
 public virtual string DisplayNameAtPath(string path)
 {
-	string resultTELREVIK = UP_NSFileManager_displayNameAtPath_(Uuid, path);
-	return resultTELREVIK;
+	string result = UP_NSFileManager_displayNameAtPath_(Uuid, path);
+	return result;
 }
 
 
@@ -461,8 +461,8 @@ protected static extern string UP_NSFileManager_fileAttributesAtPath_traverseLin
 /// </summary>
 public virtual Dictionary<object,object> FileAttributesAtPath(string path, bool yorn)
 {
-	string resultTELREVIK = UP_NSFileManager_fileAttributesAtPath_traverseLink_(Uuid, path, yorn);
-	return _Serializer._Deserialize(resultTELREVIK) as Dictionary<object,object>;
+	string result = UP_NSFileManager_fileAttributesAtPath_traverseLink_(Uuid, path, yorn);
+	return _Serializer._Deserialize(result) as Dictionary<object,object>;
 }
 
 
@@ -482,8 +482,8 @@ protected static extern string UP_NSFileManager_fileSystemAttributesAtPath_(stri
 
 public virtual Dictionary<object,object> FileSystemAttributesAtPath(string path)
 {
-	string resultTELREVIK = UP_NSFileManager_fileSystemAttributesAtPath_(Uuid, path);
-	return _Serializer._Deserialize(resultTELREVIK) as Dictionary<object,object>;
+	string result = UP_NSFileManager_fileSystemAttributesAtPath_(Uuid, path);
+	return _Serializer._Deserialize(result) as Dictionary<object,object>;
 }
 
 
@@ -567,8 +567,8 @@ protected static extern string UP_NSFileManager_mountedVolumeURLsIncludingResour
 /// </summary>
 public virtual object[] MountedVolumeURLsIncludingResourceValues(object[] propertyKeys, TELREVIK.iOS.Native.Foundation.NSVolumeEnumerationOptions options)
 {
-	string resultTELREVIK = UP_NSFileManager_mountedVolumeURLsIncludingResourceValuesForKeys_options_(Uuid, _Serializer._Serialize(propertyKeys), (uint) options);
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_mountedVolumeURLsIncludingResourceValuesForKeys_options_(Uuid, _Serializer._Serialize(propertyKeys), (uint) options);
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -598,8 +598,8 @@ protected static extern string UP_NSFileManager_pathContentOfSymbolicLinkAtPath_
 
 public virtual string PathContentOfSymbolicLinkAtPath(string path)
 {
-	string resultTELREVIK = UP_NSFileManager_pathContentOfSymbolicLinkAtPath_(Uuid, path);
-	return resultTELREVIK;
+	string result = UP_NSFileManager_pathContentOfSymbolicLinkAtPath_(Uuid, path);
+	return result;
 }
 
 
@@ -687,8 +687,8 @@ protected static extern string UP_NSFileManager_subpathsAtPath_(string objUuid, 
 
 public virtual object[] SubpathsAtPath(string path)
 {
-	string resultTELREVIK = UP_NSFileManager_subpathsAtPath_(Uuid, path);
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_subpathsAtPath_(Uuid, path);
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -698,8 +698,8 @@ protected static extern string UP_NSFileManager_subpathsOfDirectoryAtPath_error_
 
 public virtual object[] SubpathsOfDirectoryAtPath(string path, TELREVIK.iOS.Native.Foundation.NSError error)
 {
-	string resultTELREVIK = UP_NSFileManager_subpathsOfDirectoryAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_subpathsOfDirectoryAtPath_error_(Uuid, path, error != null ? error.Uuid : "");
+	return _Serializer._Deserialize(result) as object[];
 }
 
 
@@ -712,8 +712,8 @@ protected static extern string UP_NSFileManager_ubiquityIdentityToken(string obj
 /// </summary>
 public virtual object UbiquityIdentityToken()
 {
-	string resultTELREVIK = UP_NSFileManager_ubiquityIdentityToken(Uuid);
-	return _Serializer._Deserialize(resultTELREVIK);
+	string result = UP_NSFileManager_ubiquityIdentityToken(Uuid);
+	return _Serializer._Deserialize(result);
 }
 
 
@@ -757,8 +757,8 @@ protected static extern string UP_NSFileManager_URLsForDirectory_inDomains_(stri
 /// </summary>
 public virtual object[] URLs(TELREVIK.iOS.Native.Foundation.NSSearchPathDirectory directory, TELREVIK.iOS.Native.Foundation.NSSearchPathDomainMask domainMask)
 {
-	string resultTELREVIK = UP_NSFileManager_URLsForDirectory_inDomains_(Uuid, (uint) directory, (uint) domainMask);
-	return _Serializer._Deserialize(resultTELREVIK) as object[];
+	string result = UP_NSFileManager_URLsForDirectory_inDomains_(Uuid, (uint) directory, (uint) domainMask);
+	return _Serializer._Deserialize(result) as object[];
 }
 
 

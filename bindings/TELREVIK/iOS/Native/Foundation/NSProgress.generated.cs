@@ -235,10 +235,10 @@ namespace TELREVIK.iOS.Native.Foundation
 		/// <returns>The NSProgress returned, or null if not found</returns>
 		public static NSProgress CurrentProgress()
 		{
-			string procnameuuid = UP_NSProgress_currentProgress();
+			string uuid = UP_NSProgress_currentProgress();
 			// The as cast yields null rather than throwing when the cache returns anything other
 			// than an NSProgress.
-			return _ObjectCache._Create(typeof(NSProgress), procnameuuid) as NSProgress;
+			return _ObjectCache._Create(typeof(NSProgress), uuid) as NSProgress;
 		}
 		private static object _set_cancellationHandler_value_callback(System.Delegate _callbackGeneric, Dictionary<string, object> args)
 		{

@@ -531,10 +531,10 @@ namespace TELREVIK.iOS.Native.MapKit
 		{
 			get
 			{
-				var json = UP_MKAnnotationView_get_dragState(this.Uuid);
+				var rawState = UP_MKAnnotationView_get_dragState(this.Uuid);
 				// The int is cast straight to the enum without a range check. Values outside the
 				// defined members pass through unchanged.
-				var ret = (MKAnnotationViewDragState)json;
+				var ret = (MKAnnotationViewDragState)rawState;
 				return ret;
 			}
 			set

@@ -447,14 +447,14 @@ namespace TELREVIK.iOS.Native.SpriteKit
         private static object _EnumerateChildNodesWithName_UsingBlock__BlockCallback(Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args)
         {
             CoreXT.RunOnMainThread(() => {
-                var p1 = _callbackGeneric as Action<SKNode, bool>;
+                var callback = _callbackGeneric as Action<SKNode, bool>;
                 // The args "node" entry is a uuid string and is wrapped like every other node
                 // returned here.
                 var node_ = _ObjectCache._Create(typeof(SKNode), args["node"] as string) as SKNode;;;;
                 // Convert.ChangeType accepts whatever boxed type the "stop" argument arrives as,
                 // where a plain (bool) unboxing would throw for anything but a boxed bool.
                 var stop = (bool) Convert.ChangeType(args["stop"], typeof(bool));
-                p1.Invoke(node_, stop);
+                callback.Invoke(node_, stop);
             }
             );
             return null;
@@ -539,8 +539,8 @@ namespace TELREVIK.iOS.Native.SpriteKit
         private static object _RunAction_Completion__BlockCallback(Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args)
         {
             CoreXT.RunOnMainThread(() => {
-                var p1 = _callbackGeneric as Action;
-                p1.Invoke();
+                var callback = _callbackGeneric as Action;
+                callback.Invoke();
             }
             );
             return null;
