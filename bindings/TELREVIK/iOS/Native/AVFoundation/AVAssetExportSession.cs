@@ -102,7 +102,7 @@ namespace TELREVIK.iOS.Native.AVFoundation {
 				// null here, and the call then throws.
 				Action<bool> _callback = _callbackGeneric as Action<bool>;
 				bool compatible = (bool) Convert.ChangeType (args["compatible"], typeof (bool)); 
-				_callback ((bool) Convert.ChangeType ((compatible), typeof (bool)));
+				_callback (compatible);
 			});
 			return null;
 		}

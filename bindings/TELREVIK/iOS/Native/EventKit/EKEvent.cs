@@ -107,7 +107,7 @@ namespace TELREVIK.iOS.Native.EventKit
         /// Compares start dates only. A null other is sent as an empty uuid, and the native int is
         /// cast to NSComparisonResult without a range check.
         /// </summary>
-        public virtual NSComparisonResult CompareStartDate(EKEvent other) { int defaultVarName_Temp = UP_EKEvent_compareStartDateWithEvent_(Uuid , other != null ? other.Uuid : ""); return (NSComparisonResult)defaultVarName_Temp; }
+        public virtual NSComparisonResult CompareStartDate(EKEvent other) { return (NSComparisonResult)UP_EKEvent_compareStartDateWithEvent_(Uuid , other != null ? other.Uuid : ""); }
         /// <summary>
         /// Overrides the base Refresh and returns the native result unchanged.
         /// </summary>

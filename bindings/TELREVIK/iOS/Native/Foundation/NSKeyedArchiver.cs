@@ -141,7 +141,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		/// </summary>
 		public virtual NSPropertyListFormat Output()
 		{
-			{ var _java_cast_result_ = UP_NSKeyedArchiver_outputFormat(Uuid); return (NSPropertyListFormat)_java_cast_result_; }
+			{ return (NSPropertyListFormat)UP_NSKeyedArchiver_outputFormat(Uuid); }
 		}
 		/// <summary>
 		/// A null delegate is sent as an empty string.
@@ -156,7 +156,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		}
 		public virtual void SetRequiresSecureCoding(bool b)
 		{
-			UP_NSKeyedArchiver_setRequiresSecureCoding_(Uuid, (bool)b);
+			UP_NSKeyedArchiver_setRequiresSecureCoding_(Uuid, b);
 		}
 	}
 

@@ -200,7 +200,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		public virtual Action cancellationHandler { set {
 			// This property is write-only. A null Action sends "" to clear the native block. Any
 			// other Action is stored in _CallbackCache, and the native side receives only its key.
-			UP_NSProgress_set_cancellationHandler(Uuid, value != null ? _CallbackCache._Add((_CallbackCache.HelperDelegate) _set_cancellationHandler_value_callback, value, this) : "");
+			UP_NSProgress_set_cancellationHandler(Uuid, value != null ? _CallbackCache._Add(_set_cancellationHandler_value_callback, value, this) : "");
 		} }
 
 
@@ -212,7 +212,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		public virtual Action pausingHandler { set {
 			// Same rule as cancellationHandler: null clears with "", and anything else is
 			// registered in _CallbackCache.
-			UP_NSProgress_set_pausingHandler(Uuid, value != null ? _CallbackCache._Add((_CallbackCache.HelperDelegate) _set_pausingHandler_value_callback, value, this) : "");
+			UP_NSProgress_set_pausingHandler(Uuid, value != null ? _CallbackCache._Add(_set_pausingHandler_value_callback, value, this) : "");
 		} }
 
 

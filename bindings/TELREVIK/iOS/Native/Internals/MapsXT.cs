@@ -212,7 +212,7 @@ namespace TELREVIK.iOS.Native.MapKit
 		static object _set__get_coordinate_handler_value_callback(System.Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args)
 		{
 			var _callback = _callbackGeneric as System.Func<CoreLocation.CLLocationCoordinate2D>;
-			var _return = (string)Internals._Serializer._Serialize(_callback());
+			var _return = Internals._Serializer._Serialize(_callback());
 			return _return;
 		}
 		
@@ -223,7 +223,7 @@ namespace TELREVIK.iOS.Native.MapKit
 		static object _set__get_subtitle_handler_value_callback(System.Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args)
 		{
 			var _callback = _callbackGeneric as System.Func<string>;
-			var _return = (string)Internals._Serializer._Serialize(_callback());
+			var _return = Internals._Serializer._Serialize(_callback());
 			return _return;
 		}
 		
@@ -234,7 +234,7 @@ namespace TELREVIK.iOS.Native.MapKit
 		static object _set__get_title_handler_value_callback(System.Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args)
 		{
 			var _callback = _callbackGeneric as System.Func<string>;
-			var _return = (string)Internals._Serializer._Serialize(_callback());
+			var _return = Internals._Serializer._Serialize(_callback());
 			return _return;
 		}
 		

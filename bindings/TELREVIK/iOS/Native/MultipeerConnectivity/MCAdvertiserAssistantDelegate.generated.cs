@@ -81,12 +81,12 @@ namespace TELREVIK.iOS.Native.MultipeerConnectivity
 		private Action<MCAdvertiserAssistant> _advertiserAssistantDidDismissInvitation__handler { set {
 			// A null value sends "" to clear the native handler; otherwise the Action is
 			// registered in _CallbackCache.
-			UP_MCAdvertiserAssistantDelegate_set__advertiserAssistantDidDismissInvitation__handler(Uuid, value != null ? _CallbackCache._Add((_CallbackCache.HelperDelegate) _set__advertiserAssistantDidDismissInvitation__handler_value_callback, value, this) : "");
+			UP_MCAdvertiserAssistantDelegate_set__advertiserAssistantDidDismissInvitation__handler(Uuid, value != null ? _CallbackCache._Add(_set__advertiserAssistantDidDismissInvitation__handler_value_callback, value, this) : "");
 		} }
 
 
 		private Action<MCAdvertiserAssistant> _advertiserAssitantWillPresentInvitation__handler { set {
-			UP_MCAdvertiserAssistantDelegate_set__advertiserAssitantWillPresentInvitation__handler(Uuid, value != null ? _CallbackCache._Add((_CallbackCache.HelperDelegate) _set__advertiserAssitantWillPresentInvitation__handler_value_callback, value, this) : "");
+			UP_MCAdvertiserAssistantDelegate_set__advertiserAssitantWillPresentInvitation__handler(Uuid, value != null ? _CallbackCache._Add(_set__advertiserAssitantWillPresentInvitation__handler_value_callback, value, this) : "");
 		} }
 		protected override void _InitImplementedMethods()
 		{

@@ -73,10 +73,10 @@ namespace TELREVIK.iOS.Native.SpriteKit {
         /// Each get and set crosses into native code; nothing is cached on this side.
         /// </summary>
         public virtual double duration { get {
-            return (double)(UP_SKAction_get_duration(Uuid));}
+            return UP_SKAction_get_duration(Uuid);}
             set { UP_SKAction_set_duration(Uuid, value); } }
         public virtual float speed { get {
-            return (float)(UP_SKAction_get_speed(Uuid));}
+            return UP_SKAction_get_speed(Uuid);}
             set { UP_SKAction_set_speed(Uuid, value); } }
         /// <summary>
         /// Crosses the boundary as an int; the cast relies on SKActionTimingMode using the native
