@@ -16,12 +16,12 @@ namespace TELREVIK.iOS.Native.CoreLocation
 		/// Equals double.MaxValue. It mirrors the Core Location constant of the same name and can
 		/// be passed as the distance to AllowDeferredLocationUpdatesUntilTraveled.
 		/// </summary>
-		public const double CLLocationDistanceMax = 1.7976931348623157e+308;
+		public const double CLLocationDistanceMax = double.MaxValue;
 		/// <summary>
 		/// Equals double.MaxValue. It mirrors the Core Location constant of the same name and can
 		/// be passed as the timeout to AllowDeferredLocationUpdatesUntilTraveled.
 		/// </summary>
-		public const double CLTimeIntervalMax = 1.7976931348623157e+308;
+		public const double CLTimeIntervalMax = double.MaxValue;
 
 		/// <summary>
 		/// Created on the first event subscription or the first set of
