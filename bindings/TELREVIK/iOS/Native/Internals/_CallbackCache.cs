@@ -28,19 +28,19 @@ namespace TELREVIK.iOS.Native.Internals
 		private static readonly Dictionary<string, _Entry> _entries = new Dictionary<string, _Entry>();
 		private static long _lastKey;
 
-		public static string _Add(HelperDelegate callback, Delegate d)
+		public static string _Add(HelperDelegate helper, Delegate callback)
 		{
-			return _Add(callback, d, null);
+			return _Add(helper, callback, null);
 		}
 
 		/// <summary>
 		/// Returns the key to hand to native code. The owner is null for static methods.
 		/// </summary>
-		public static string _Add(HelperDelegate callback, Delegate d, _IosBaseClass owner)
+		public static string _Add(HelperDelegate helper, Delegate callback, _IosBaseClass owner)
 		{
 			_Entry entry = new _Entry();
-			entry.helper = callback;
-			entry.callback = d;
+			entry.helper = helper;
+			entry.callback = callback;
 			entry.owner = owner;
 			string key = "cb" + Interlocked.Increment(ref _lastKey);
 			lock (_entries)

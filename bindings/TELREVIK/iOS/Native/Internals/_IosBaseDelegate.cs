@@ -44,10 +44,10 @@ namespace TELREVIK.iOS.Native.Internals
 		/// DeclaringType differs from declaringBase (the class that declares the method) only when
 		/// a subclass overrides it; only then is a native handler installed and the selector listed.
 		/// </summary>
-		protected void _Hook(Type declaringBase, Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate callback, string selector, List<string> selectors)
+		protected void _Hook(Type declaringBase, Delegate method, Action<string, string> setHandler, _CallbackCache.HelperDelegate helper, string selector, List<string> selectors)
 		{
 			if (method.Method.DeclaringType == declaringBase) return;
-			setHandler(Uuid, _CallbackCache._Add(callback, method, this));
+			setHandler(Uuid, _CallbackCache._Add(helper, method, this));
 			selectors.Add(selector);
 		}
 
