@@ -157,7 +157,7 @@ namespace TELREVIK.iOS.Native.AssetsLibrary {
     /// outside the declared members passes through unchanged.
     /// </summary>
     public static TELREVIK.iOS.Native.AssetsLibrary.ALAuthorizationStatus AuthorizationStatus() {
-      int ret = (int)UP_ALAssetsLibrary_authorizationStatus();
+      int ret = UP_ALAssetsLibrary_authorizationStatus();
       return (TELREVIK.iOS.Native.AssetsLibrary.ALAuthorizationStatus)ret;
     }
 

@@ -63,8 +63,7 @@ namespace TELREVIK.iOS.Native.GameKit
 
 		public static bool InstancesRespondToSelector(string selectorName)
 		{
-			var _ret__bool_select_result = NSObject.UP_NSObject_instancesRespondToSelector("GKTurnBasedEventHandler", selectorName);
-			return _ret__bool_select_result;
+			return NSObject.UP_NSObject_instancesRespondToSelector("GKTurnBasedEventHandler", selectorName);
 		}
 
 		public static GKTurnBasedEventHandler SharedTurnBasedEventHandler()

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using TELREVIK.iOS.Native.GameKit;
 using TELREVIK.iOS.Native.Foundation;
@@ -90,7 +89,7 @@ namespace TELREVIK.iOS.Native.GameKit
 			_participantID_handler = _participantID_handler_ref;
 			
 			// voiceChatService(_, didNotStartWithParticipantID: _, error: _) >> "-(void)voiceChatService:(GKVoiceChatService *)voiceChatService didNotStartWithParticipantID:(NSString *)participantID error:(NSError *)error"
-			if (((MemberInfo)new Action<GKVoiceChatService, string, NSError>(DidNotStart).Method).DeclaringType != baseType) {
+			if (new Action<GKVoiceChatService, string, NSError>(DidNotStart).Method.DeclaringType != baseType) {
 				_voiceChatService_didNotStartWithParticipantID_error__handler_ref = DidNotStart;
 				_voiceChatService_didNotStartWithParticipantID_error__handler = _voiceChatService_didNotStartWithParticipantID_error__handler_ref;
 				// Selector strings must match the Objective-C method names exactly, trailing
@@ -99,21 +98,21 @@ namespace TELREVIK.iOS.Native.GameKit
 			}
 			
 			// voiceChatService(_, didReceiveInvitationFromParticipantID: _, callID: _) >> "-(void)voiceChatService:(GKVoiceChatService *)voiceChatService didReceiveInvitationFromParticipantID:(NSString *)participantID callID:(NSInteger)callID"
-			if (((MemberInfo)new Action<GKVoiceChatService, string, int>(DidReceiveInvitation).Method).DeclaringType != baseType) {
+			if (new Action<GKVoiceChatService, string, int>(DidReceiveInvitation).Method.DeclaringType != baseType) {
 				_voiceChatService_didReceiveInvitationFromParticipantID_callID__handler_ref = DidReceiveInvitation;
 				_voiceChatService_didReceiveInvitationFromParticipantID_callID__handler = _voiceChatService_didReceiveInvitationFromParticipantID_callID__handler_ref;
 				optionals.Add("voiceChatService:didReceiveInvitationFromParticipantID:callID:");
 			}
 			
 			// voiceChatService(_, didStartWithParticipantID: _) >> "-(void)voiceChatService:(GKVoiceChatService *)voiceChatService didStartWithParticipantID:(NSString *)participantID"
-			if (((MemberInfo)new Action<GKVoiceChatService, string>(DidStart).Method).DeclaringType != baseType) {
+			if (new Action<GKVoiceChatService, string>(DidStart).Method.DeclaringType != baseType) {
 				_voiceChatService_didStartWithParticipantID__handler_ref = DidStart;
 				_voiceChatService_didStartWithParticipantID__handler = _voiceChatService_didStartWithParticipantID__handler_ref;
 				optionals.Add("voiceChatService:didStartWithParticipantID:");
 			}
 			
 			// voiceChatService(_, didStopWithParticipantID: _, error: _) >> "-(void)voiceChatService:(GKVoiceChatService *)voiceChatService didStopWithParticipantID:(NSString *)participantID error:(NSError *)error"
-			if (((MemberInfo)new Action<GKVoiceChatService, string, NSError>(DidStop).Method).DeclaringType != baseType) {
+			if (new Action<GKVoiceChatService, string, NSError>(DidStop).Method.DeclaringType != baseType) {
 				_voiceChatService_didStopWithParticipantID_error__handler_ref = DidStop;
 				_voiceChatService_didStopWithParticipantID_error__handler = _voiceChatService_didStopWithParticipantID_error__handler_ref;
 				optionals.Add("voiceChatService:didStopWithParticipantID:error:");
@@ -125,7 +124,7 @@ namespace TELREVIK.iOS.Native.GameKit
 			_voiceChatService_sendData_toParticipantID__handler = _voiceChatService_sendData_toParticipantID__handler_ref;
 			
 			// voiceChatService(_, sendRealTimeData: _, toParticipantID: _) >> "-(void)voiceChatService:(GKVoiceChatService *)voiceChatService sendRealTimeData:(NSData *)data toParticipantID:(NSString *)participantID"
-			if (((MemberInfo)new Action<GKVoiceChatService, NSData, string>(SendRealTime).Method).DeclaringType != baseType) {
+			if (new Action<GKVoiceChatService, NSData, string>(SendRealTime).Method.DeclaringType != baseType) {
 				_voiceChatService_sendRealTimeData_toParticipantID__handler_ref = SendRealTime;
 				_voiceChatService_sendRealTimeData_toParticipantID__handler = _voiceChatService_sendRealTimeData_toParticipantID__handler_ref;
 				optionals.Add("voiceChatService:sendRealTimeData:toParticipantID:");

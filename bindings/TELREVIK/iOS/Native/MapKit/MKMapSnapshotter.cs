@@ -67,7 +67,7 @@ namespace TELREVIK.iOS.Native.MapKit
             : base(_IosBaseClass._newHelper)
         {
             // Null options are passed as an empty string.
-            string newUuid = (string)UP_MKMapSnapshotter_alloc_initWithOptions_("MKMapSnapshotter", (options != null) ? options.Uuid : "");
+            string newUuid = UP_MKMapSnapshotter_alloc_initWithOptions_("MKMapSnapshotter", (options != null) ? options.Uuid : "");
             // A null or empty id from native code leaves _uuid null, so the object is unusable.
             if ((newUuid != null) && (newUuid.Length > 0)) {
                 this._Init("MKMapSnapshotter", newUuid);
@@ -90,7 +90,7 @@ namespace TELREVIK.iOS.Native.MapKit
         {
             // A null handler sends an empty string, so no callback is registered. Otherwise the
             // cache entry pairs the handler with this instance.
-            UP_MKMapSnapshotter_startWithCompletionHandler_(this.Uuid, (completionHandler != null) ? (_CallbackCache._Add(_startWithCompletionHandler__completionHandler_callback, completionHandler, (_IosBaseClass)this)) : "");
+            UP_MKMapSnapshotter_startWithCompletionHandler_(this.Uuid, (completionHandler != null) ? (_CallbackCache._Add(_startWithCompletionHandler__completionHandler_callback, completionHandler, this)) : "");
 			return;
         }
 		
