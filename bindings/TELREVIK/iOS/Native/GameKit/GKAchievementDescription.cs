@@ -170,8 +170,8 @@ namespace TELREVIK.iOS.Native.GameKit{
     public static TELREVIK.iOS.Native.UIKit.UIImage IncompleteAchievementImage() {
       // Static, so no instance id is sent. The returned id is wrapped the same way as the image
       // property.
-      string _uuid = UP_GKAchievementDescription_incompleteAchievementImage();
-      return _ObjectCache._Create(typeof(TELREVIK.iOS.Native.UIKit.UIImage), _uuid) as TELREVIK.iOS.Native.UIKit.UIImage;
+      string uuid = UP_GKAchievementDescription_incompleteAchievementImage();
+      return _ObjectCache._Create(typeof(TELREVIK.iOS.Native.UIKit.UIImage), uuid) as TELREVIK.iOS.Native.UIKit.UIImage;
     }
 
     /// <summary>
@@ -209,8 +209,8 @@ namespace TELREVIK.iOS.Native.GameKit{
     /// </summary>
     public static TELREVIK.iOS.Native.UIKit.UIImage PlaceholderCompletedAchievementImage() {
       // Same id-to-wrapper pattern as IncompleteAchievementImage.
-      string _uuid = UP_GKAchievementDescription_placeholderCompletedAchievementImage();
-      return _ObjectCache._Create(typeof(TELREVIK.iOS.Native.UIKit.UIImage), _uuid) as TELREVIK.iOS.Native.UIKit.UIImage;
+      string uuid = UP_GKAchievementDescription_placeholderCompletedAchievementImage();
+      return _ObjectCache._Create(typeof(TELREVIK.iOS.Native.UIKit.UIImage), uuid) as TELREVIK.iOS.Native.UIKit.UIImage;
     }
 
     /// <summary>

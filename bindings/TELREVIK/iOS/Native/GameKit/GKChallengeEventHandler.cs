@@ -79,8 +79,8 @@ namespace TELREVIK.iOS.Native.GameKit{
     public static TELREVIK.iOS.Native.GameKit.GKChallengeEventHandler ChallengeEventHandler() {
       // Returns a wrapper around the shared native handler. Its id comes from native code, not
       // from a new allocation.
-      string _uuid = UP_GKChallengeEventHandler_challengeEventHandler();
-      return _ObjectCache._Create(typeof(TELREVIK.iOS.Native.GameKit.GKChallengeEventHandler), _uuid) as TELREVIK.iOS.Native.GameKit.GKChallengeEventHandler;
+      string uuid = UP_GKChallengeEventHandler_challengeEventHandler();
+      return _ObjectCache._Create(typeof(TELREVIK.iOS.Native.GameKit.GKChallengeEventHandler), uuid) as TELREVIK.iOS.Native.GameKit.GKChallengeEventHandler;
     }
 
   }

@@ -41,7 +41,7 @@ namespace TELREVIK.iOS.Native.GameKit {
 		protected static extern void UP_GKLocalPlayer_registerListener_(string objUuid, string listener);
 
 		[DllImport("__Internal")]
-		protected static extern void UP_GKLocalPlayer_setDefaultLeaderboardCategoryID_completionHandler_(string objUuid, string catogoryID, string completionHandler);
+		protected static extern void UP_GKLocalPlayer_setDefaultLeaderboardCategoryID_completionHandler_(string objUuid, string categoryID, string completionHandler);
 
 		[DllImport("__Internal")]
 		protected static extern void UP_GKLocalPlayer_setDefaultLeaderboardIdentifier_completionHandler_(string objUuid, string leaderboardIdentifier, string completionHandler);
@@ -238,8 +238,8 @@ namespace TELREVIK.iOS.Native.GameKit {
 			UP_GKLocalPlayer_registerListener_(Uuid, listener != null ? listener.Uuid : "");
 		}
 				
-		public virtual void SetDefaultLeaderboardCategoryID(string catogoryID, Action<NSError> completionHandler) {
-			UP_GKLocalPlayer_setDefaultLeaderboardCategoryID_completionHandler_(Uuid, catogoryID, completionHandler != null ? _CallbackCache._Add (_setDefaultLeaderboardCategoryID_completionHandler__completionHandler_callback, completionHandler, this) : "");
+		public virtual void SetDefaultLeaderboardCategoryID(string categoryID, Action<NSError> completionHandler) {
+			UP_GKLocalPlayer_setDefaultLeaderboardCategoryID_completionHandler_(Uuid, categoryID, completionHandler != null ? _CallbackCache._Add (_setDefaultLeaderboardCategoryID_completionHandler__completionHandler_callback, completionHandler, this) : "");
 		}
 				
 		private static object _setDefaultLeaderboardCategoryID_completionHandler__completionHandler_callback(Delegate _callbackGeneric, Dictionary<string, object> args) {

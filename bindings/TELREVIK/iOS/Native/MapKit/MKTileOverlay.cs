@@ -189,10 +189,10 @@ namespace TELREVIK.iOS.Native.MapKit
                 Action<NSData, NSError> _callback = _callbackGeneric as Action<NSData, NSError>;
                 // Both "tileData" and "error" keys must be present or indexing throws. Each value
                 // is a handle string resolved through _ObjectCache.
-                NSData tileData0 = _ObjectCache._Create(typeof(NSData), args["tileData"] as string) as NSData;
-                NSError error1 = _ObjectCache._Create(typeof(NSError), args["error"] as string) as NSError;
+                NSData tileData = _ObjectCache._Create(typeof(NSData), args["tileData"] as string) as NSData;
+                NSError error = _ObjectCache._Create(typeof(NSError), args["error"] as string) as NSError;
 
-                _callback(tileData0, error1);
+                _callback(tileData, error);
             });
             
             return null;

@@ -735,10 +735,10 @@ namespace TELREVIK.iOS.Native.MapKit
 		{
 			get
 			{
-				uint json = UP_MKMapSnapshotOptions_get_mapType(Uuid);
+				uint rawMapType = UP_MKMapSnapshotOptions_get_mapType(Uuid);
 				// The native uint is cast straight to the enum, so a value MKMapType does not
 				// define passes through unchecked.
-				return (MKMapType) (json);
+				return (MKMapType) (rawMapType);
 			}
 			set
 			{
