@@ -213,7 +213,7 @@ public class UIController : MonoBehaviour {
 	
 	void MusicToggle(tk2dUIToggleButton sender) {
 		// The sound switch sets the global volume to full or silent and saves the choice.
-		AudioController.SetGlobalVolume(sender.IsOn?100:0);
+		AudioController.SetGlobalVolume(sender.IsOn?1:0);
 		DataHelper.SetSoundEffect(sender.IsOn);
 	}
 	
