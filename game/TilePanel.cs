@@ -255,7 +255,6 @@ public class TilePanel : MonoBehaviour {
 				GameEnded();
 				RollBack(current);
 				current.GetComponent<TileRow>().Blink();
-				Firework();
 				StopCoroutine("ScheduleScroll");
 				return;
 			}
