@@ -306,7 +306,7 @@ public class StepNet : MonoBehaviour
 						display = true;
 						// Pages are counted from zero: 20 results at 8 per page gives 2, shown as
 						// "of 3".
-						totalPages = Mathf.FloorToInt((float)searchCount / (float)StepNetDataManager.Instance.rowsPerPage);
+						totalPages = Mathf.FloorToInt((float)(searchCount - 1) / (float)StepNetDataManager.Instance.rowsPerPage);
 					}
 				}
 				else if (mode != Mode.Featured)
@@ -314,7 +314,7 @@ public class StepNet : MonoBehaviour
 					if (totalCount > StepNetDataManager.Instance.rowsPerPage)
 					{
 						display = true;
-						totalPages = Mathf.FloorToInt((float)totalCount / (float)StepNetDataManager.Instance.rowsPerPage);
+						totalPages = Mathf.FloorToInt((float)(totalCount - 1) / (float)StepNetDataManager.Instance.rowsPerPage);
 					}
 				}
 				
