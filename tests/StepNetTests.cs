@@ -142,6 +142,15 @@ public class StepNetTests : IDisposable
         screen = Run("press Highest Rated");
         Assert.Contains("Page 1 of 2", screen);
         Assert.Equal(8, EngineHost.Drawn.Count(r => r.Text != null && r.Text.StartsWith("Song ")));
+
+        for (int i = 10; i <= 16; i++)
+            Upload("Song " + i, "bob", "u2");
+        screen = Run("click StepNet", "press Latest");
+        Assert.Contains("Page 1 of 2", screen);
+        Run(Arrow());
+        screen = Run(Arrow());
+        Assert.Contains("\"Song 1\"", screen);
+        Assert.Contains("Page 2 of 2", screen);
     }
 
     [Fact]

@@ -17,6 +17,8 @@ public class TileGameTests : IDisposable
     public TileGameTests()
     {
         PlayerPrefs.path = prefs;
+        // Audio Toolkit's global volume starts at full in each program, not as the last test left it.
+        AudioController.SetGlobalVolume(1);
         TilesScene.Build();
         commands = new Commands(output);
     }
@@ -106,6 +108,13 @@ public class TileGameTests : IDisposable
         Tap();
         Assert.Equal("music: off", Screen("music"));
         Assert.Equal("notes played: none", Screen("notes played"));
+        Run("wait 5");
+        Assert.Equal("sounds: Reward at volume 0", Screen("sounds"));
+
+        Run("click Home", "click Setting", "click Music", "click Home", "click Speed");
+        Tap();
+        Run("wait 5");
+        Assert.Equal("sounds: Reward at volume 1", Screen("sounds"));
     }
 
     [Fact]
@@ -186,6 +195,7 @@ public class TileGameTests : IDisposable
         Assert.Equal("Tiles:1", UI.txtScore.text);
         Screen("row");
         Assert.Contains(output.ToString().Split(Environment.NewLine), l => l.StartsWith("row ") && l.Contains("R"));
+        Assert.Equal("sounds: Reward at volume 1", output.ToString().Split(Environment.NewLine).First(l => l.StartsWith("sounds")));
     }
 
     [Fact]
