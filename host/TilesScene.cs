@@ -35,6 +35,8 @@ public static class TilesScene
     public static void Build()
     {
         EngineHost.Reset();
+        // Audio Toolkit's global volume starts at full in each program; the music switch's Awake sets it.
+        AudioController.SetGlobalVolume(1);
 
         GameObject audio = Inactive("AudioPlayback");
         AudioSource tempo = audio.AddComponent<AudioSource>();

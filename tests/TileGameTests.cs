@@ -17,8 +17,6 @@ public class TileGameTests : IDisposable
     public TileGameTests()
     {
         PlayerPrefs.path = prefs;
-        // Audio Toolkit's global volume starts at full in each program, not as the last test left it.
-        AudioController.SetGlobalVolume(1);
         TilesScene.Build();
         commands = new Commands(output);
     }
