@@ -53,16 +53,16 @@ public class ABMultiValue : CFType {
   // @return true if the value was successfully added, otherwise false
   //
   // @discussion If you provide a custom label, it must be CFString object. It replaces the existing label. To specify a default label, use one of the ABExternalizedPropertyLabels.
-  static public bool AddValueAndLabel(ABMutableMultiValue multiValue, CFType value, string label, int outIdentifier) {
+  static public bool AddValueAndLabel(ABMutableMultiValue multiValue, CFType value, string label, out int outIdentifier) {
     // Mutators are static and take the mutable wrapper because that type is not a subclass of this
     // one. label crosses as a plain string, so null arrives as a null pointer, while null
     // multiValue or value arrives as an empty id.
-    return UP_ABMultiValue_ABMultiValueAddValueAndLabel(multiValue!=null ? multiValue.Uuid : "", value!=null ? value.Uuid : "", label, outIdentifier);
+    return UP_ABMultiValue_ABMultiValueAddValueAndLabel(multiValue!=null ? multiValue.Uuid : "", value!=null ? value.Uuid : "", label, out outIdentifier);
   }
   
   
   [DllImport ("__Internal", EntryPoint="UP_ABMultiValue_ABMultiValueAddValueAndLabel")]
-  protected static extern bool UP_ABMultiValue_ABMultiValueAddValueAndLabel(string multiValue, string value, string label, int outIdentifier);
+  protected static extern bool UP_ABMultiValue_ABMultiValueAddValueAndLabel(string multiValue, string value, string label, out int outIdentifier);
 
   // @brief Inserts a value and its associated label to a mutable multi-valued property object at a specified position.
   //
@@ -73,15 +73,15 @@ public class ABMultiValue : CFType {
   // @param outIdentifier If provided, upon return outIdentifier points to the unique identifier for the inserted value.
   //
   // @return true if the value was successfully added, otherwise false.
-  static public bool InsertValueAndLabelAtIndex(ABMutableMultiValue multiValue, CFType value, string label, int index, int outIdentifier) {
+  static public bool InsertValueAndLabelAtIndex(ABMutableMultiValue multiValue, CFType value, string label, int index, out int outIdentifier) {
     // index is not checked here. Native code decides which positions are valid for the current
     // number of entries.
-    return UP_ABMultiValue_ABMultiValueInsertValueAndLabelAtIndex(multiValue!=null ? multiValue.Uuid : "", value!=null ? value.Uuid : "", label, index, outIdentifier);
+    return UP_ABMultiValue_ABMultiValueInsertValueAndLabelAtIndex(multiValue!=null ? multiValue.Uuid : "", value!=null ? value.Uuid : "", label, index, out outIdentifier);
   }
   
   
   [DllImport ("__Internal", EntryPoint="UP_ABMultiValue_ABMultiValueInsertValueAndLabelAtIndex")]
-  protected static extern bool UP_ABMultiValue_ABMultiValueInsertValueAndLabelAtIndex(string multiValue, string value, string label, int index, int outIdentifier);
+  protected static extern bool UP_ABMultiValue_ABMultiValueInsertValueAndLabelAtIndex(string multiValue, string value, string label, int index, out int outIdentifier);
 
   // @brief Removes a value and its associated label from a mutable multi-valued object at a specified position.
   //
