@@ -147,9 +147,8 @@ namespace TELREVIK.iOS.Native.SpriteKit {
         [System.Runtime.InteropServices.DllImport ("__Internal")]
         protected static extern float UP_SKKeyframeSequence_getKeyframeTimeForIndex_(string objUuid, uint index);
 
-        public virtual SKKeyframeSequence GetKeyframeValue(uint index) {
-            string _retValUuid = UP_SKKeyframeSequence_getKeyframeValueForIndex_(Uuid, index);
-            SKKeyframeSequence _retVal = _ObjectCache._Create(typeof(SKKeyframeSequence), _retValUuid) as SKKeyframeSequence;
+        public virtual object GetKeyframeValue(uint index) {
+            object _retVal = TELREVIK.iOS.Native.Internals._Serializer._Deserialize(UP_SKKeyframeSequence_getKeyframeValueForIndex_(Uuid, index));
             return _retVal;
         }
         [System.Runtime.InteropServices.DllImport ("__Internal")]
