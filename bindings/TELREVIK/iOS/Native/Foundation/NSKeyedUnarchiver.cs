@@ -69,14 +69,14 @@ namespace TELREVIK.iOS.Native.Foundation
 		/// <summary>
 		/// Null data is passed to native code as an empty string, not as null.
 		/// </summary>
-		public static NSKeyedUnarchiver UnarchiveObject(NSData data)
+		public static object UnarchiveObject(NSData data)
 		{
-			{ return _ObjectCache._Create(typeof(NSKeyedUnarchiver), UP_NSKeyedUnarchiver_unarchiveObjectWithData_(data == null ? "" : ((_IosBaseClass)data).Uuid)) as NSKeyedUnarchiver; }
+			{ return _Serializer._Deserialize(UP_NSKeyedUnarchiver_unarchiveObjectWithData_(data == null ? "" : ((_IosBaseClass)data).Uuid)); }
 		}
 		
-		public static NSKeyedUnarchiver UnarchiveObject(string path)
+		public static object UnarchiveObject(string path)
 		{
-			{ return _ObjectCache._Create(typeof(NSKeyedUnarchiver), UP_NSKeyedUnarchiver_unarchiveObjectWithFile_(path)) as NSKeyedUnarchiver; }
+			{ return _Serializer._Deserialize(UP_NSKeyedUnarchiver_unarchiveObjectWithFile_(path)); }
 		}
 		
 
