@@ -85,13 +85,13 @@ namespace TELREVIK.iOS.Native.Foundation {
         }
         
         /// <summary>
-        /// A null data argument is sent as an empty string. The result is wrapped as
-        /// NSPropertyListSerialization, the type named here, through _ObjectCache.
+        /// A null data argument is sent as an empty string. The decoded property list crosses back
+        /// serialized, and _Serializer rebuilds it.
         /// </summary>
-        public static NSPropertyListSerialization PropertyList(NSData data, UInt32 opt, NSPropertyListFormat format, NSError error) {
+        public static System.Object PropertyList(NSData data, UInt32 opt, NSPropertyListFormat format, NSError error) {
             var retVal = UP_NSPropertyListSerialization_propertyListWithData_options_format_error_(data != null ? data.Uuid : "", opt, (int)format, error != null ? error.Uuid : "");
             
-            return (_ObjectCache._Create(typeof(NSPropertyListSerialization), retVal) as NSPropertyListSerialization);
+            return _Serializer._Deserialize(retVal);
         }
         #endregion
         
