@@ -147,7 +147,7 @@ namespace TELREVIK.iOS.Native.MapKit
 
 
 		[DllImport("__Internal")]
-		private extern static void UP_MKGeometry_MKMapRectDivide(string rect, string slice, string remainder, double amount, int edge);
+		private extern static void UP_MKGeometry_MKMapRectDivide(string rect, out string slice, out string remainder, double amount, int edge);
 
 
 		[DllImport("__Internal")]
@@ -537,12 +537,16 @@ namespace TELREVIK.iOS.Native.MapKit
 				return (TELREVIK.iOS.Native.MapKit.MKMapSize)_Serializer._Deserialize(_ret);
 		}
 
-		public static void MKMapRectDivide(TELREVIK.iOS.Native.MapKit.MKMapRect rect, TELREVIK.iOS.Native.MapKit.MKMapRect slice, TELREVIK.iOS.Native.MapKit.MKMapRect remainder, double amount, TELREVIK.iOS.Native.CoreGraphics.CGRectEdge edge)
+		public static void MKMapRectDivide(TELREVIK.iOS.Native.MapKit.MKMapRect rect, out TELREVIK.iOS.Native.MapKit.MKMapRect slice, out TELREVIK.iOS.Native.MapKit.MKMapRect remainder, double amount, TELREVIK.iOS.Native.CoreGraphics.CGRectEdge edge)
 		{
+
+				string _slice, _remainder;
 
 			// The edge is passed as its underlying integer, so the enum values must match native
 			// CGRectEdge.
-			UP_MKGeometry_MKMapRectDivide(_Serializer._Serialize(rect), _Serializer._Serialize(slice), _Serializer._Serialize(remainder), amount, (int)edge);
+			UP_MKGeometry_MKMapRectDivide(_Serializer._Serialize(rect), out _slice, out _remainder, amount, (int)edge);
+				slice = (TELREVIK.iOS.Native.MapKit.MKMapRect)_Serializer._Deserialize(_slice);
+				remainder = (TELREVIK.iOS.Native.MapKit.MKMapRect)_Serializer._Deserialize(_remainder);
 		}
 
 		/// <summary>
