@@ -20,7 +20,7 @@ namespace TELREVIK.iOS.Native.MapKit
 		protected static extern string UP_MKMultiPoint_get_points(string objUuid);
 		
 		[DllImport("__Internal")]
-		protected static extern void UP_MKMultiPoint_getCoordinates_range_(string objUuid, string coords, string range);//getCoordinates:(CLLocationCoordinate2D *)coords range:(NSRange)range
+		protected static extern void UP_MKMultiPoint_getCoordinates_range_(string objUuid, out string coords, string range);//getCoordinates:(CLLocationCoordinate2D *)coords range:(NSRange)range
 		#endregion
 		
 		/// <summary>
@@ -76,8 +76,12 @@ namespace TELREVIK.iOS.Native.MapKit
 			return NSObject.UP_NSObject_instancesRespondToSelector("MKMultiPoint", selectorName);
 		}
 		
-		public virtual void GetCoordinates(CLLocationCoordinate2D coords, NSRange range) {
-			UP_MKMultiPoint_getCoordinates_range_(Uuid, _Serializer._Serialize(coords), _Serializer._Serialize(range));
+		public virtual void GetCoordinates(CLLocationCoordinate2D[] coords, NSRange range) {
+			string ret;
+			UP_MKMultiPoint_getCoordinates_range_(Uuid, out ret, _Serializer._Serialize(range));
+			// The coordinates in range come back as an array of boxed structs, unboxed into the buffer.
+			object[] read = _Serializer._Deserialize(ret) as object[];
+			Array.Copy(read, coords, read.Length);
 		}
 		#endregion
 		#region Delegate Methods
